@@ -1,5 +1,6 @@
 // One device stand-in and one example host per test, each on its own loopback address and group ID
-// (ProgramMain's dictionaries are static, so group IDs must not repeat within the test run).
+// (ProgramMain's dictionaries are static, so group IDs must not repeat within the test run;
+// the second byte keeps test runs that go on at the same time apart).
 using System;
 using System.Linq;
 using System.Threading;
@@ -18,7 +19,7 @@ namespace Cynap.Tests
         public Rig(Action<Device> state = null, string password = "secret", bool ssl = false, string address = null, bool login = true)
         {
             short id = (short)Interlocked.Increment(ref next);
-            Device = new Device(address ?? "127.0.0." + id, "secret", null);
+            Device = new Device(address ?? "127." + (Environment.ProcessId % 200 + 10) + ".0." + id, "secret", null);
             state?.Invoke(Device);
             Device.Start();
             Host = new Host(id);

@@ -3,7 +3,7 @@ using Crestron.Logos.SplusObjects;
 
 namespace UserModule_CYNAP_BROWSING_CLIENT
 {
-    public class UserModuleClass_CYNAP_BROWSING_CLIENT : SplusObject
+    public partial class UserModuleClass_CYNAP_BROWSING_CLIENT : SplusObject
     {
         static CCriticalSection g_criticalSection = new CCriticalSection();
         // Class Declarations

@@ -367,7 +367,6 @@ namespace UserModule_CYNAP_BROWSING_CLIENT
         private ushort GNUSERDATAONEDRIVE;
         private ushort GNUSERDATAWEBDAV;
         private Crestron.Logos.SplusObjects.UShortParameter ID;
-        private CynapBase.Browsing CYNAPBROWSING;
         private Crestron.Logos.SplusObjects.SplusObject.WaitFunction __SPLS_TMPVAR__WAITLABEL_1___Callback;
         private Crestron.Logos.SplusObjects.SplusObject.WaitFunction __SPLS_TMPVAR__WAITLABEL_2___Callback;
         private Crestron.Logos.SplusObjects.SplusObject.WaitFunction __SPLS_TMPVAR__WAITLABEL_3___Callback;

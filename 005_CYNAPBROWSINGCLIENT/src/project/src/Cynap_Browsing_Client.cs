@@ -804,5 +804,45 @@ namespace UserModule_CYNAP_BROWSING_CLIENT
         
     }
     
+    object UNSUBSCRIBE_OnPush_52(Object __EventInfo__)
+    {
+        SignalEventArgs __SignalEventArg__ = (SignalEventArgs)__EventInfo__;
+        try
+        {
+            SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
+            
+            
+            __context__.SourceCodeLine = 3020;
+            CYNAPBROWSING . Unsubscribe ( ) ; 
+            
+        }
+        catch (Exception e) { ObjectCatchHandler(e); }
+        finally { ObjectFinallyHandler(__SignalEventArg__); }
+        return this;
+        
+    }
+    
+    public override object FunctionMain (object __obj__)
+    {
+        try
+        {
+            SplusExecutionContext __context__ = SplusFunctionMainStartCode();
+            
+            
+            __context__.SourceCodeLine = 3041;
+            WaitForInitializationComplete ( ) ; 
+            
+            __context__.SourceCodeLine = 3042;
+            CYNAPBROWSING  .Init( (short) ( ID  .Value ) ) ; 
+            
+            __context__.SourceCodeLine = 3043;
+            INIT (  __context__  ) ; 
+            
+        }
+        catch (Exception e) { ObjectCatchHandler(e); }
+        finally { ObjectFinallyHandler(); }
+        return __obj__;
+    }
+    
 }
 }

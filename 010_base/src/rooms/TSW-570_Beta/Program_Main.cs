@@ -556,6 +556,11 @@ namespace CynapBase
                 amRecording = true;
             }
 
+            if (RemoteControl.subRemoteControls.ContainsKey(nNumber)) {
+                listenerRemoteControls.Subscribe(RemoteControl.subRemoteControls[nNumber]);
+                listenerRemoteControls.Response += new EventHandler<RaiseArgs>(ReceiveRemoteControlData);
+            }
+
             if (Sources.subSources.ContainsKey(nNumber)) {
                 listenerSources.Subscribe(Sources.subSources[nNumber]);
                 listenerSources.Response += new EventHandler<RaiseArgs>(ReceiveSourcesData);
@@ -1247,6 +1252,7 @@ namespace CynapBase
                 {
                     if (amWindows) { publisherWindows.RaiseEvent(ReceiveBuffer); }
                     if (amMirroring) { publisherMirroring.RaiseEvent(ReceiveBuffer); }
+                    if (amSources) { publisherSources.RaiseEvent(ReceiveBuffer); }
                 }
                 else if (ReceiveBuffer.StartsWith("\x08\xCB\x79")) //Input
                 {
