@@ -80,9 +80,8 @@ namespace Crestron.SimplSharp.CrestronWebSocketClient
                 ws.Dispose();
                 return WEBSOCKET_RESULT_CODES.WEBSOCKET_CLIENT_TIMEOUT;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                ErrorLog.Error("WebSocketClient connect: {0}", e.Message);
                 ws.Dispose();
                 return WEBSOCKET_RESULT_CODES.WEBSOCKET_CLIENT_FAILED;
             }
