@@ -100,7 +100,7 @@ namespace Example
             if (!names.TryGetValue(signal, out string name)) return;
             Print(name, value);
             if (name == "Main.VALID_LOGIN")
-                Task.Run(() => { lock (wiring) foreach (var s in signals) if (s.Key.EndsWith(".SUBSCRIBE")) ((DigitalInput)s.Value).Set(ushort.Parse(value)); });
+                Task.Run(() => { lock (wiring) { foreach (var s in signals) if (s.Key.EndsWith(".SUBSCRIBE")) ((DigitalInput)s.Value).Set(ushort.Parse(value)); if (value == "1") Freeze.Subscribe(); } });
         }
 
         void Print(string name, string value)
