@@ -32,7 +32,7 @@ namespace CynapBase
         private const string SET_STREAMING_ON = "\x09\xCB\x20\x01\x01"; // LCIS 20 - Start RTSP Streaming
         private const string SET_STREAMING_OFF = "\x09\xCB\x20\x01\x00"; // LCIS 20 - Stop RTSP Streaming
 
-        private const string SET_QR_CODE_ON = "\x09\xCB\x88\x01\x00"; // LCIS 88 - Turn on QR code
+        private const string SET_QR_CODE_ON = "\x09\xCB\x88\x01\x01"; // LCIS 88 - Turn on QR code
         private const string SET_QR_CODE_OFF = "\x09\xCB\x88\x01\x00"; // LCIS 88 - Turn off QR code
 
         // App Record
