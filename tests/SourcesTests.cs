@@ -134,7 +134,8 @@ namespace Cynap.Tests
         [Fact]
         public void Office365_with_user_data_asks_for_the_popup_and_opens_the_app_after_loading()
         {
-            var rig = On(d => d.SetHex("CB8B", "03"));
+            // vMeeting off: its calendar would hide the user-data popup on the main client
+            var rig = On(d => { d.SetHex("CB8B", "03"); d.SetHex("CCD7", "00"); });
             // two user-data reads after the status read: Sources has status 3 and the Office365 flag
             rig.Device.ClearLog();
             rig.Received("08 F9 6E");
