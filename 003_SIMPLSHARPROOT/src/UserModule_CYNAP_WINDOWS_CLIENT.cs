@@ -351,7 +351,6 @@ namespace UserModule_CYNAP_WINDOWS_CLIENT //                 For SIMPL+   (.umc)
 
         /// PARAMETERS
         UShortParameter ID;
-        Windows CYNAPWINDOWS;
 
         SplusNVRAM _SplusNVRAM;
 
@@ -426,10 +425,6 @@ namespace UserModule_CYNAP_WINDOWS_CLIENT //                 For SIMPL+   (.umc)
             {
                 g_criticalSection.Leave();
             }
-        }
-
-        public class SplusNVRAM
-        {
         }
     }
 }

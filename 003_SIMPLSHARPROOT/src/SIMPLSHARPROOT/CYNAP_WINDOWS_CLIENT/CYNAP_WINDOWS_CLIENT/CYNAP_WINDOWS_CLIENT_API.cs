@@ -1,6 +1,6 @@
 namespace UserModule_CYNAP_WINDOWS_CLIENT
 {
-    public class UserModuleClass_CYNAP_WINDOWS_CLIENT : Crestron.Logos.SplusObjects.SplusObject
+    public partial class UserModuleClass_CYNAP_WINDOWS_CLIENT : Crestron.Logos.SplusObjects.SplusObject
     {
         CynapBase.Windows CYNAPWINDOWS;
         public override void LogosSimplSharpInitialize()
