@@ -29,6 +29,7 @@ namespace Example
             id = groupId;
             Add("Mirroring", new UserModule_CYNAP_MIRRORING_CLIENT.UserModuleClass_CYNAP_MIRRORING_CLIENT("Mirroring", "1", CrestronStringEncoding.eEncodingASCII));
             Add("Presentation", new UserModule_CYNAP_PRESENTATION_CLIENT.UserModuleClass_CYNAP_PRESENTATION_CLIENT("Presentation", "2", CrestronStringEncoding.eEncodingASCII));
+            Add("Windows", new UserModule_CYNAP_WINDOWS_CLIENT.UserModuleClass_CYNAP_WINDOWS_CLIENT("Windows", "3", CrestronStringEncoding.eEncodingASCII));
             Add("CloudServices", new UserModule_CYNAP_CLOUDSERVICES_CLIENT.UserModuleClass_CYNAP_CLOUDSERVICES_CLIENT("CloudServices", "4", CrestronStringEncoding.eEncodingASCII));
             Add("Browsing", new UserModule_CYNAP_BROWSING_CLIENT.UserModuleClass_CYNAP_BROWSING_CLIENT("Browsing", "5", CrestronStringEncoding.eEncodingASCII));
             Add("vMeeting", new UserModule_CYNAP_VMEETING_CLIENT.UserModuleClass_CYNAP_VMEETING_CLIENT("vMeeting", "6", CrestronStringEncoding.eEncodingASCII));
