@@ -16,7 +16,7 @@ namespace CynapBase
     	private const string GET_WINDOW_STATUS = "\x08Ëº\x00";
     	private const string GET_WINDOW_FREE = "\x08Ë\x8D\x00";
 		private const string GET_HDMI1_INFO = "\x08Ëy\x01\x00";
-    	private const string GET_HDMI2_INFO = "\x08Ëy\x02\x00";
+    	private const string GET_HDMI2_INFO = "\x08Ëy\x01\x01";
 		private const string GET_VISUALIZER_STATUS = "\x08Ëh\x00";
 		private const string GET_AUX_MODE_STATUS = "\x08Ë[\x00";
 		private const string GET_BOOKMARK_LIST = "\x08Ìf\x00";
@@ -731,7 +731,7 @@ namespace CynapBase
         }
         private void ProcessUserDataStatus(string sData) // Proccess User Data Command
         {
-            if (sData.Length < 5) return;
+            if (sData.Length < 4) return;
 
             byte[] bytes = Encoding.GetEncoding(28591).GetBytes(sData.ToCharArray());
             gnUserDataStatus = bytes[3];
@@ -739,7 +739,7 @@ namespace CynapBase
         }
         private void ProcessUserData(string sData) // Proccess User Data Command
         {
-            if (sData.Length < 5) return;
+            if (sData.Length < 4) return;
 
             byte[] bytes = Encoding.GetEncoding(28591).GetBytes(sData.ToCharArray());
  

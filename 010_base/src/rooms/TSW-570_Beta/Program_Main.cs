@@ -1806,7 +1806,7 @@ namespace CynapBase
 
                 if (amWindows)
                 {
-                    responseString = "\xFF\xFF\x8B" + gnUserDataStatus;
+                    responseString = "\xFF\xFF\x8B" + (char)gnUserDataStatus;
                     publisherWindows.RaiseEvent(responseString);
                 }
 
