@@ -41,6 +41,14 @@ namespace Crestron.SimplSharp.CrestronWebSocketClient
         public bool SSL { get; set; }
         public bool VerifyServerCertificate { get; set; } = true;
 
+        // The blocking calls below wait for ClientWebSocket's completions, which run on the thread pool, and the
+        // callers block from CTimer callbacks on that pool too: keep enough workers that it never starves.
+        static WebSocketClient()
+        {
+            ThreadPool.GetMinThreads(out int workers, out int io);
+            ThreadPool.SetMinThreads(Math.Max(workers, 256), io);
+        }
+
         public WebSocketClient() { }
 
         /// <summary>True only while the socket is open.</summary>
