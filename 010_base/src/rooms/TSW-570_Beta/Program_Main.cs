@@ -58,7 +58,7 @@ namespace CynapBase
         private const string SET_SKYPE_DONT_USE_LOCAL_SETTINGS  = "\x09\xCC\x54\x01\x01";
         private const string SET_FIRMWARE_SKIP                  = "\x09\xCC\x1B\x00";
         private const string SET_WINDOW_OFFICE365_LOCAL         = "\x09\xCC\x8F\x01\x00";
-        private const string SET_WINDOW_OFFICE365_USER          = "\x09\xC6\x55\x01\x00";
+        private const string SET_WINDOW_OFFICE365_USER          = "\x09\xCC\x8F\x01\x01";
         private const string SET_CLOSE_WINDOW1                  = "\x09\xCB\x28\x02\x00\x00";
         private const string SET_CLOSE_WINDOW2                  = "\x09\xCB\x28\x02\x01\x00";
         private const string SET_CLOSE_WINDOW3                  = "\x09\xCB\x28\x02\x02\x00";
