@@ -1088,7 +1088,6 @@ namespace CynapBase
         private void Disconnect()
         {
             gnLoginValid = false;
-            EventLoginUpdate(this, null);
 
             try
             {
