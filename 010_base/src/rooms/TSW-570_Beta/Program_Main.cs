@@ -808,7 +808,6 @@ namespace CynapBase
             {
                 SocketConnectClient();
 
-                tConnection.Dispose();
             }
         }
         #endregion
