@@ -182,7 +182,7 @@ namespace Cynap.Tests
             rig.Device.Stop();
             Assert.True(SpinWait(() => rig.Host.Get("Main.LINK_STATUS") != "2", 20000), "link status stayed 2");
             rig.Is("Main.VALID_LOGIN", "0");
-            System.Threading.Thread.Sleep(2000);
+            System.Threading.Thread.Sleep(12000); // longer than the 10 s heartbeat
             Assert.DoesNotContain("1", login);
             rig.Device.SetHex("CB54", "01 39 38 37 36");
             rig.Device.Start();
