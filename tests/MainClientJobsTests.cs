@@ -10,6 +10,7 @@ namespace Cynap.Tests
     public class MainClientJobsTests
     {
         // User data as the device holds it: marker 06 (USB) / 07 (internal), JSON length (2 bytes), JSON.
+        // (Tests with user data turn vMeeting's meeting mode CCD7 off: its calendar hides the settings.)
         // Flags in the order dropbox, gdrive, box, jianguoyun, onedrive, webdav, office365, local account, bookmarks.
         static byte[] UserData(byte marker, params int[] f)
         {
@@ -57,7 +58,7 @@ namespace Cynap.Tests
         public void User_data_flags_show_the_usb_or_the_internal_data()
         {
             int[] usb = { 1, 0, 1, 0, 1, 0, 1, 1, 0 }, intern = { 0, 1, 0, 1, 0, 1, 0, 1, 1 };
-            var rig = new Rig(d => { d.SetHex("CB8B", "01"); d.Set("F96E", UserData(6, usb)); d.Set("CC6F", UserData(7, intern)); });
+            var rig = new Rig(d => { d.SetHex("CCD7", "00"); d.SetHex("CB8B", "01"); d.Set("F96E", UserData(6, usb)); d.Set("CC6F", UserData(7, intern)); });
             rig.Is("Main.USERDATA_SHOW_SETTINGS_FB", "1");
             ShowsFlags(rig, usb);
             rig.Is("Main.OFFICE365_SHOW_LOCAL_ACCOUNT_SETTING", "1");
@@ -75,7 +76,7 @@ namespace Cynap.Tests
         [Fact]
         public void Load_cancel_and_save_user_settings_reach_the_device_with_the_skype_choice()
         {
-            var rig = Powered(d => { d.SetHex("CB8B", "01"); d.Set("F96E", UserData(6, 1, 1, 1, 1, 1, 1, 1, 1, 1)); });
+            var rig = Powered(d => { d.SetHex("CCD7", "00"); d.SetHex("CB8B", "01"); d.Set("F96E", UserData(6, 1, 1, 1, 1, 1, 1, 1, 1, 1)); });
             rig.Is("Main.USERDATA_OFFICE365_PRESENT", "1");
             Assert.Null(rig.Host.Enter("Main.OFFICE365_SKYPE_USE_LOCAL_ACCOUNT"));
             rig.Is("Main.OFFICE365_SKYPE_USE_LOCAL_ACCOUNT_FB", "1");
