@@ -1,6 +1,7 @@
 // The host's part of a SIMPL program, done here by hand: it creates every module with one group ID,
 // fills their parameters, starts them in the SIMPL runtime's order, wires the main client's
-// VALID_LOGIN to each feature module's SUBSCRIBE, and gives typed access to signals by their S+ names.
+// VALID_LOGIN to each feature module's SUBSCRIBE (and to its Freeze object's Subscribe), and gives typed access to
+// signals by their S+ names.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
