@@ -434,7 +434,7 @@ namespace CynapBase
         {
 			int nTemp = sDrive.Length + sFilePath.Length;
           	byte[] arrLen = BitConverter.GetBytes(nTemp);
-            string sTemp = SET_FILE_UPLOAD + (char) arrLen[1] + (char) arrLen[0] + sDrive + sFilePath;
+            string sTemp = SET_FTP_UPLOAD + (char) arrLen[1] + (char) arrLen[0] + sDrive + sFilePath;
 
 			PassToMainQueue(sTemp, 12);
 			PassToMainQueue(GET_UPLOAD_STATUS, 12);
