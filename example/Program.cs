@@ -1,5 +1,6 @@
 // Example host: `dotnet run --project example -- ADDRESS PASSWORD [--ssl]`, then type `Module.SIGNAL[i] [value]`.
 using System;
+using System.Threading.Tasks;
 
 namespace Example
 {
@@ -19,8 +20,11 @@ namespace Example
             while ((line = Console.ReadLine()) != null)
             {
                 if (line.Trim().Length == 0) continue;
-                string error = host.Enter(line);
-                if (error != null) Console.WriteLine(error);
+                // As on a processor, an input whose handler keeps running (a SIMPL+ loop such as
+                // Browsing.GET_DOWNLOADS) does not hold up the lines typed after it.
+                string typed = line;
+                var entered = Task.Run(() => host.Enter(typed));
+                if (entered.Wait(1000) && entered.Result != null) Console.WriteLine(entered.Result);
             }
         }
     }
