@@ -10,8 +10,22 @@ using Xunit;
 
 namespace Cynap.Tests
 {
-    public class BrowsingTests
+    public class BrowsingTests : IDisposable
     {
+        // Each test's device is stopped when it ends, so the hosts of earlier tests stop sending.
+        readonly List<Rig> rigs = new List<Rig>();
+
+        public void Dispose()
+        {
+            foreach (var r in rigs) r.Device.Stop();
+        }
+
+        Rig Track(Rig rig)
+        {
+            rigs.Add(rig);
+            return rig;
+        }
+
         // A get/set frame with a two-byte length: head, length, text (and any bytes before the text).
         static string Frame(string head, string text, string before = "")
         {
@@ -27,22 +41,22 @@ namespace Cynap.Tests
         static void Cloud(Device d)
         {
             d.SetHex("CB4C", "02 02 02 02 02 02");
-            d.SetText(Key("dropbox:///"), "[{\"name\":\"cloud.pdf\",\"type\":\"pdf\",\"preload\":0}]");
+            d.SetText(Key("dropbox:///"), "[{\"name\":\"cloud.pdf\",\"type\":\"pdf\",\"preload\":0},{\"name\":\"ready.pdf\",\"type\":\"pdf\",\"preload\":100}]");
         }
 
         // A rig whose device is on (commands typed before that are dropped), with six list lines.
-        static Rig New(Action<Device> state = null)
+        Rig New(Action<Device> state = null)
         {
-            var rig = new Rig(state);
+            var rig = Track(new Rig(state));
             rig.Is("Main.POWER_ON_FB", "1");
             rig.Host.Enter("Browsing.NUMBER_OF_FILE_LINES 6");
             return rig;
         }
 
         // Lists the internal drive (named: once the drive list has given its name).
-        static Rig Internal(bool named = false)
+        Rig Internal(bool named = false, Action<Device> state = null)
         {
-            var rig = New();
+            var rig = New(state);
             if (named) rig.Is("Browsing.DRIVE_INTERNAL_NAME", "Internal");
             rig.Sends("Browsing.DRIVE_INTERNAL_SELECT", Files("Internal:///"));
             rig.Is("Browsing.PATH_NAME[2]", "report.pdf");
@@ -50,7 +64,7 @@ namespace Cynap.Tests
         }
 
         // Lists Dropbox (connected) with six lines.
-        static Rig Dropbox()
+        Rig Dropbox()
         {
             var rig = New(Cloud);
             rig.Received("08 CB 4C");
@@ -63,7 +77,7 @@ namespace Cynap.Tests
         [Fact]
         public void Drive_list_shows_the_mounted_drives()
         {
-            var rig = new Rig();
+            var rig = Track(new Rig());
             rig.Is("Browsing.DRIVE_INTERNAL_MOUNTED", "1");
             rig.Is("Browsing.DRIVE_INTERNAL_NAME", "Internal");
             rig.Is("Browsing.DRIVE_SYSTEM_MOUNTED", "1");
@@ -74,7 +88,7 @@ namespace Cynap.Tests
         [Fact]
         public void Unsubscribe_stops_the_browsing_polls()
         {
-            var rig = new Rig();
+            var rig = Track(new Rig());
             rig.Received("08 CB BE");
             Assert.Null(rig.Host.Enter("Browsing.UNSUBSCRIBE"));
             Thread.Sleep(1500);
@@ -122,7 +136,7 @@ namespace Cynap.Tests
         public void Selecting_a_cloud_drive_not_connected_asks_to_connect_or_log_in()
         {
             byte[] userData = null;
-            var rig = new Rig(d => { d.SetHex("CB4C", "01 01 01 01 01 01"); userData = d.Get("F96E"); d.Remove("F96E"); d.Remove("CC6F"); });
+            var rig = Track(new Rig(d => { d.SetHex("CB4C", "01 01 01 01 01 01"); userData = d.Get("F96E"); d.Remove("F96E"); d.Remove("CC6F"); }));
             rig.Received("08 CB 4C");
             var browsing = rig.Host.Modules["Browsing"];
             var cynap = (CynapBase.Browsing)browsing.GetType().GetField("CYNAPBROWSING", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browsing);
@@ -204,16 +218,20 @@ namespace Cynap.Tests
             var rig = Dropbox();
             rig.Sends("Browsing.PATH_PRESSED[1]", Frame("0D CB 46", "dropbox:///cloud.pdf", "02"));
             rig.Is("Browsing.BROWSE_FILES_SUBPAGE_FB", "0");
+            // one already on the device opens
+            rig.Sends("Browsing.DRIVE_DROPBOX_SELECT", Files("dropbox:///"));
+            rig.Sends("Browsing.PATH_PRESSED[2]", Frame("0D CB 3C", "dropbox:///ready.pdf"));
         }
 
         [Fact]
         public void Line_options_show_what_can_be_done_with_the_file()
         {
-            var rig = Internal();
-            rig.Is("Browsing.DRIVE_USB_MOUNTED", "1");
+            var rig = Internal(state: d => d.SetText("CB3D", "[{\"name\":\"USB\",\"id\":\"USB\",\"status\":\"mounted\",\"perms\":\"rw\"},{\"name\":\"FTP\",\"id\":\"FTP\",\"status\":\"mounted\",\"perms\":\"ro\"}]"));
+            rig.Is("Browsing.DRIVE_FTP_MOUNTED", "1");
             Assert.Null(rig.Host.Enter("Browsing.OPTIONS_PATH_PRESSED[2]"));
             rig.Is("Browsing.UPLOAD_OPTIONS_SHOW", "1");
             rig.Is("Browsing.UPLOAD_TO_USB_SHOW", "1");
+            Assert.Null(rig.Host.Get("Browsing.UPLOAD_TO_FTP_SHOW")); // read-only
             rig.Is("Browsing.BROWSE_LIST_HEADER_TEXT", "report.pdf");
 
             var cloud = Dropbox();
@@ -253,7 +271,7 @@ namespace Cynap.Tests
         [Fact]
         public void Downloads_list_shows_the_downloads()
         {
-            var rig = New();
+            var rig = New(d => d.SetText("CB7B", "[{\"filename\":\"report.pdf\",\"status\":\"done\",\"preload\":0},{\"filename\":\"gone.pdf\",\"status\":\"abort\",\"preload\":0}]"));
             rig.Is("Browsing.GET_DOWNLOADS_AVAILABLE", "1");
             rig.Device.ClearLog();
             Task.Run(() => rig.Host.Enter("Browsing.GET_DOWNLOADS"));
@@ -263,6 +281,7 @@ namespace Cynap.Tests
             rig.Is("Browsing.PATH_NAME[1]", "report.pdf");
             rig.Is("Browsing.PATH_TYPE[1]", "2");
             rig.Is("Browsing.PATH_STATUS[1]", "1");
+            rig.Is("Browsing.NUMBER_OF_PATHS", "1"); // aborted ones left out
             rig.Host.Enter("Browsing.BROWSE_CLOSE_WINDOWS");
         }
 
@@ -281,7 +300,7 @@ namespace Cynap.Tests
         [Fact]
         public void Uploads_list_shows_the_uploads()
         {
-            var rig = New();
+            var rig = New(d => d.SetText("CBC1", "[{\"file\":\"slides.pptx\",\"status\":\"done\",\"progress\":100,\"index\":0},{\"file\":\"gone.pdf\",\"status\":\"aborted\",\"progress\":0,\"index\":1}]"));
             rig.Is("Browsing.GET_UPLOADS_AVAILABLE", "1");
             rig.Device.ClearLog();
             Task.Run(() => rig.Host.Enter("Browsing.GET_UPLOADS"));
@@ -290,7 +309,28 @@ namespace Cynap.Tests
             rig.Is("Browsing.PATH_NAME[1]", "slides.pptx");
             rig.Is("Browsing.PATH_TYPE[1]", "15");
             rig.Is("Browsing.PATH_STATUS[1]", "1");
+            rig.Is("Browsing.NUMBER_OF_PATHS", "1"); // aborted ones left out
             rig.Host.Enter("Browsing.BROWSE_CLOSE_WINDOWS");
+        }
+
+        [Fact]
+        public void Pressing_a_download_or_upload_line_opens_or_retries_it()
+        {
+            var rig = New(d =>
+            {
+                d.SetText("CB7B", "[{\"filename\":\"report.pdf\",\"status\":\"done\",\"preload\":0},{\"filename\":\"bad.pdf\",\"status\":\"failed\",\"preload\":0}]");
+                d.SetText("CBC1", "[{\"file\":\"Internal:///up.pdf\",\"status\":\"failed\",\"progress\":0,\"index\":7}]");
+            });
+            rig.Is("Browsing.GET_DOWNLOADS_AVAILABLE", "1");
+            Task.Run(() => rig.Host.Enter("Browsing.GET_DOWNLOADS"));
+            rig.Is("Browsing.PATH_NAME[2]", "bad.pdf");
+            rig.Sends("Browsing.PATH_PRESSED[2]", Frame("0D CB 46", "bad.pdf", "01"));
+            rig.Sends("Browsing.PATH_PRESSED[1]", Frame("0D CB 3C", "report.pdf"));
+            rig.Is("Browsing.BROWSE_FILES_SUBPAGE_FB", "0");
+            rig.Is("Browsing.GET_UPLOADS_AVAILABLE", "1");
+            Task.Run(() => rig.Host.Enter("Browsing.GET_UPLOADS"));
+            rig.Is("Browsing.PATH_NAME[1]", "up.pdf");
+            rig.Sends("Browsing.PATH_PRESSED[1]", "0D CB BF 00 05 03 00 00 00 07");
         }
 
         [Fact]
@@ -353,7 +393,7 @@ namespace Cynap.Tests
         [Fact]
         public void Upload_and_download_status_show_running_transfers()
         {
-            var rig = new Rig(d => { d.SetHex("CBBE", "01"); d.SetHex("CC2E", "01"); });
+            var rig = Track(new Rig(d => { d.SetHex("CBBE", "01"); d.SetHex("CC2E", "01"); }));
             rig.Is("Browsing.UPLOAD_STATUS_SHOW", "1");
             rig.Is("Browsing.DOWNLOAD_STATUS_SHOW", "1");
         }
