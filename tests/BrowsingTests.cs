@@ -77,12 +77,16 @@ namespace Cynap.Tests
         [Fact]
         public void Drive_list_shows_the_mounted_drives()
         {
-            var rig = Track(new Rig());
+            var rig = Track(new Rig(d => d.SetText("CB3D", "[{\"name\":\"Büro\",\"id\":\"Internal\",\"status\":\"mounted\",\"perms\":\"rw\"},"
+                + "{\"name\":\"Share\",\"id\":\"netdrive3\",\"status\":\"mounted\",\"perms\":\"rw\"},{\"name\":\"Dropbox\",\"id\":\"dropbox\",\"status\":\"mounted\",\"perms\":\"rw\"},"
+                + "{\"name\":\"USB Stick\",\"id\":\"USB\",\"status\":\"unmounted\"}]")));
+            rig.Is("Browsing.DRIVE_INTERNAL_NAME", "B\u00FCro"); // sent as UTF-8
             rig.Is("Browsing.DRIVE_INTERNAL_MOUNTED", "1");
-            rig.Is("Browsing.DRIVE_INTERNAL_NAME", "Internal");
-            rig.Is("Browsing.DRIVE_SYSTEM_MOUNTED", "1");
+            rig.Is("Browsing.DRIVE_NETDRIVE3_NAME", "Share");
+            rig.Is("Browsing.DRIVE_NETDRIVE3_MOUNTED", "1");
+            rig.Is("Browsing.DRIVE_DROPBOX_MOUNTED", "1");
             rig.Is("Browsing.DRIVE_USB_NAME", "USB Stick");
-            rig.Is("Browsing.DRIVE_USB_MOUNTED", "1");
+            Assert.Null(rig.Host.Get("Browsing.DRIVE_USB_MOUNTED"));
         }
 
         [Fact]
