@@ -10,22 +10,8 @@ using Xunit;
 
 namespace Cynap.Tests
 {
-    public class BrowsingTests : IDisposable
+    public class BrowsingTests
     {
-        // Each test's device is stopped when it ends, so the hosts of earlier tests stop sending.
-        readonly List<Rig> rigs = new List<Rig>();
-
-        public void Dispose()
-        {
-            foreach (var r in rigs) r.Device.Stop();
-        }
-
-        Rig Track(Rig rig)
-        {
-            rigs.Add(rig);
-            return rig;
-        }
-
         // A get/set frame with a two-byte length: head, length, text (and any bytes before the text).
         static string Frame(string head, string text, string before = "")
         {
@@ -47,7 +33,7 @@ namespace Cynap.Tests
         // A rig whose device is on (commands typed before that are dropped), with six list lines.
         Rig New(Action<Device> state = null)
         {
-            var rig = Track(new Rig(state));
+            var rig = new Rig(state);
             rig.Is("Main.POWER_ON_FB", "1");
             rig.Host.Enter("Browsing.NUMBER_OF_FILE_LINES 6");
             return rig;
@@ -77,9 +63,9 @@ namespace Cynap.Tests
         [Fact]
         public void Drive_list_shows_the_mounted_drives()
         {
-            var rig = Track(new Rig(d => d.SetText("CB3D", "[{\"name\":\"Büro\",\"id\":\"Internal\",\"status\":\"mounted\",\"perms\":\"rw\"},"
+            var rig = new Rig(d => d.SetText("CB3D", "[{\"name\":\"Büro\",\"id\":\"Internal\",\"status\":\"mounted\",\"perms\":\"rw\"},"
                 + "{\"name\":\"Share\",\"id\":\"netdrive3\",\"status\":\"mounted\",\"perms\":\"rw\"},{\"name\":\"Dropbox\",\"id\":\"dropbox\",\"status\":\"mounted\",\"perms\":\"rw\"},"
-                + "{\"name\":\"USB Stick\",\"id\":\"USB\",\"status\":\"unmounted\"}]")));
+                + "{\"name\":\"USB Stick\",\"id\":\"USB\",\"status\":\"unmounted\"}]"));
             rig.Is("Browsing.DRIVE_INTERNAL_NAME", "B\u00FCro"); // sent as UTF-8
             rig.Is("Browsing.DRIVE_INTERNAL_MOUNTED", "1");
             rig.Is("Browsing.DRIVE_NETDRIVE3_NAME", "Share");
@@ -92,7 +78,7 @@ namespace Cynap.Tests
         [Fact]
         public void Unsubscribe_stops_the_browsing_polls()
         {
-            var rig = Track(new Rig());
+            var rig = new Rig();
             rig.Received("08 CB BE");
             Assert.Null(rig.Host.Enter("Browsing.UNSUBSCRIBE"));
             Thread.Sleep(1500);
@@ -140,7 +126,7 @@ namespace Cynap.Tests
         public void Selecting_a_cloud_drive_not_connected_asks_to_connect_or_log_in()
         {
             byte[] userData = null;
-            var rig = Track(new Rig(d => { d.SetHex("CB4C", "01 01 01 01 01 01"); userData = d.Get("F96E"); d.Remove("F96E"); d.Remove("CC6F"); }));
+            var rig = new Rig(d => { d.SetHex("CB4C", "01 01 01 01 01 01"); userData = d.Get("F96E"); d.Remove("F96E"); d.Remove("CC6F"); });
             rig.Received("08 CB 4C");
             var browsing = rig.Host.Modules["Browsing"];
             var cynap = (CynapBase.Browsing)browsing.GetType().GetField("CYNAPBROWSING", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browsing);
@@ -397,7 +383,7 @@ namespace Cynap.Tests
         [Fact]
         public void Upload_and_download_status_show_running_transfers()
         {
-            var rig = Track(new Rig(d => { d.SetHex("CBBE", "01"); d.SetHex("CC2E", "01"); }));
+            var rig = new Rig(d => { d.SetHex("CBBE", "01"); d.SetHex("CC2E", "01"); });
             rig.Is("Browsing.UPLOAD_STATUS_SHOW", "1");
             rig.Is("Browsing.DOWNLOAD_STATUS_SHOW", "1");
         }
