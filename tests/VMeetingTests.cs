@@ -1,4 +1,6 @@
 using System;
+using System.Threading;
+using CynapDevice;
 using Xunit;
 
 namespace Cynap.Tests
@@ -67,6 +69,28 @@ namespace Cynap.Tests
             rig.Sends("vMeeting.VMEETING_CHECKIN_START", "09 CC CB 08 04 31 32 33 34 02 53 31");
             rig.Is("vMeeting.VMEETING_CHECKIN_APPROVED", "1", 3000);
             rig.Is("vMeeting.VMEETING_CHECKIN_APPROVED", "0", 8000);
+        }
+
+        // Unsubscribing shrinks ProgramMain's poll lists under their running indices; the other polls must go on
+        // (a fault there stops every poll but shows only at some index positions: one, two and three poll rounds
+        // (about 1.2 s each) after subscribing, twice).
+        [Fact]
+        public void Unsubscribe_stops_the_vMeeting_polls_and_the_others_go_on()
+        {
+            var rig = new Rig();
+            rig.Received("08 CC C9 00");
+            for (int k = 0; k < 6; k++)
+            {
+                Thread.Sleep(600 + 1200 * (k % 3));
+                Assert.Null(rig.Host.Enter("vMeeting.UNSUBSCRIBE"));
+                Thread.Sleep(300);
+                rig.Device.ClearLog();
+                rig.Received("08 CB 54 00", 4000);
+                Assert.DoesNotContain(rig.Device.ReceivedFrames, f => Device.HasPrefix(f, "08 CC C9"));
+                rig.Host.Enter("vMeeting.SUBSCRIBE 0");
+                rig.Host.Enter("vMeeting.SUBSCRIBE 1");
+                rig.Received("08 CC C9 00", 4000);
+            }
         }
 
         [Fact]

@@ -1526,7 +1526,7 @@ namespace CynapBase
             {
                 for (int i = 0; i < nHigh; i++)
                 {
-                    Queue.AddLast(pollHigh[nHighQueIndex]);
+                    Queue.AddLast(pollHigh[nHighQueIndex %= pollHigh.Count()]);
                     nHighQueIndex++;
                     if ((nHighQueIndex + 1) > pollHigh.Count()) nHighQueIndex = 0;
                     nPollHighSR = true;
@@ -1534,7 +1534,7 @@ namespace CynapBase
                 //--------------------------------------
                 for (int i = 0; i < nMed; i++)
                 {
-                    Queue.AddLast(pollMed[nMedQueIndex]);
+                    Queue.AddLast(pollMed[nMedQueIndex %= pollMed.Count()]);
                     nMedQueIndex++;
                     if ((nMedQueIndex + 1) > pollMed.Count()) nMedQueIndex = 0;
                     nPollMedSR = true;
@@ -1542,7 +1542,7 @@ namespace CynapBase
                 //--------------------------------------
                 for (int i = 0; i < nLow; i++)
                 {
-                    Queue.AddLast(pollLow[nLowQueIndex]);
+                    Queue.AddLast(pollLow[nLowQueIndex %= pollLow.Count()]);
                     nLowQueIndex++;
                     if ((nLowQueIndex + 1) > pollLow.Count()) nLowQueIndex = 0;
                     nPollLowSR = true;
