@@ -14,6 +14,8 @@ namespace Cynap.Tests
             return rig;
         }
 
+        // Dropbox and Google Drive modes are kept equal: ProcessCloudModeCommand reads them from bytes 5 and 4
+        // (the reverse of the status frame); which the device means is not known here, so it is left as written.
         [Fact]
         public void Status_and_mode_show_the_devices_cloud_state()
         {
