@@ -13,9 +13,6 @@ namespace Cynap.Tests
     public sealed class Rig
     {
         static int next = 1;
-        // The hosts' stand-in sockets block pool threads (one Send/Receive each per frame) and rigs are never
-        // stopped: with the default minimum the pool starves for 20-30 s once a dozen rigs run.
-        static Rig() { ThreadPool.SetMinThreads(100, 100); }
         public readonly Device Device;
         public readonly Host Host;
 
