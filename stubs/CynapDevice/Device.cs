@@ -87,7 +87,6 @@ namespace CynapDevice
 
         private readonly object logLock = new object();
         private readonly List<byte[]> received = new List<byte[]>();
-        private readonly List<byte[]> sent = new List<byte[]>();
         private readonly List<byte[]> wol = new List<byte[]>();
 
         private readonly object runLock = new object();
@@ -105,37 +104,22 @@ namespace CynapDevice
         public Device(string address, string password, string stateFile)
         {
             Address = string.IsNullOrEmpty(address) ? "127.0.0.1" : address;
-            Password = password ?? "";
-            passwordBytes = Encoding.Latin1.GetBytes(Password);
+            passwordBytes = Encoding.Latin1.GetBytes(password ?? "");
 
             if (string.IsNullOrEmpty(stateFile))
             {
-                StateFile = DefaultStateFile;
-                store = File.Exists(StateFile) ? LoadState(StateFile) : new Dictionary<string, byte[]>(StringComparer.Ordinal);
+                // the shipped state.json, beside the program (or the tests) that uses this class
+                stateFile = Path.Combine(AppContext.BaseDirectory, "state.json");
+                store = File.Exists(stateFile) ? LoadState(stateFile) : new Dictionary<string, byte[]>(StringComparer.Ordinal);
             }
-            else
-            {
-                StateFile = stateFile;
-                store = LoadState(stateFile);
-            }
+            else store = LoadState(stateFile);
         }
 
-        /// <summary>The shipped state.json, beside the program (or the tests) that uses this class.</summary>
-        public static string DefaultStateFile => Path.Combine(AppContext.BaseDirectory, "state.json");
-
         public string Address { get; }
-        public string Password { get; }
-        public string StateFile { get; }
 
-        /// <summary>Ports; change only before Start.</summary>
-        public int WsPort { get; set; } = 80;
-        public int WssPort { get; set; } = 443;
-        public int WolPort { get; set; } = 50913;
-
-        public bool IsRunning { get { lock (runLock) { return running; } } }
-
-        /// <summary>Number of WebSocket connections open now.</summary>
-        public int ConnectionCount { get { lock (connectionsLock) { return connections.Count; } } }
+        private const int WsPort = 80;
+        private const int WssPort = 443;
+        private const int WolPort = 50913;
 
         /// <summary>One line per event: "&lt;- HEX" frame received, "-&gt; HEX" frame sent, "WOL &lt;- HEX" UDP packet,
         /// "# ..." for listening, connections opened and closed.</summary>
@@ -251,11 +235,6 @@ namespace CynapDevice
             lock (storeLock) { return store.Remove(NormalizeKey(key)); }
         }
 
-        public string[] Keys
-        {
-            get { lock (storeLock) { return store.Keys.OrderBy(k => k, StringComparer.Ordinal).ToArray(); } }
-        }
-
         #endregion
 
         #region Log
@@ -263,18 +242,11 @@ namespace CynapDevice
         /// <summary>Binary messages received, in order (copies).</summary>
         public IReadOnlyList<byte[]> ReceivedFrames => Snapshot(received);
 
-        /// <summary>Binary messages sent, in order (copies).</summary>
-        public IReadOnlyList<byte[]> SentFrames => Snapshot(sent);
-
-        /// <summary>UDP packets received on the Wake-on-LAN port, in order (copies).</summary>
-        public IReadOnlyList<byte[]> WolPackets => Snapshot(wol);
-
         public void ClearLog()
         {
             lock (logLock)
             {
                 received.Clear();
-                sent.Clear();
                 wol.Clear();
             }
         }
@@ -328,8 +300,8 @@ namespace CynapDevice
 
         #region Answering
 
-        /// <summary>The one reply to one binary message (stores SET payloads). Used by the connections; public for tests.</summary>
-        public byte[] Answer(byte[] frame)
+        /// <summary>The one reply to one binary message (stores SET payloads).</summary>
+        private byte[] Answer(byte[] frame)
         {
             if (frame == null || frame.Length == 0) return new byte[] { 0x00 };
             int n = frame.Length;
@@ -534,7 +506,6 @@ namespace CynapDevice
                     Emit("<- " + ToHex(frame));
                     byte[] reply = Answer(frame);
                     await ws.SendAsync(reply, WebSocketMessageType.Binary, true, token).ConfigureAwait(false);
-                    Record(sent, reply);
                     Emit("-> " + ToHex(reply));
                 }
             }
@@ -632,7 +603,7 @@ namespace CynapDevice
 
         /// <summary>Reads a state file: a JSON object id -> payload ("//" comments allowed). A string value is hex
         /// (spaces allowed); any other value (object, array, ...) is stored as its compact UTF-8 JSON text.</summary>
-        public static Dictionary<string, byte[]> LoadState(string path)
+        private static Dictionary<string, byte[]> LoadState(string path)
         {
             var options = new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true };
             var result = new Dictionary<string, byte[]>(StringComparer.Ordinal);
@@ -671,7 +642,7 @@ namespace CynapDevice
         }
 
         /// <summary>"cb79 : 00" -> "CB79:00".</summary>
-        public static string NormalizeKey(string key)
+        private static string NormalizeKey(string key)
         {
             if (key == null) throw new ArgumentNullException(nameof(key));
             return new string(key.Where(ch => !char.IsWhiteSpace(ch)).ToArray()).ToUpperInvariant();
