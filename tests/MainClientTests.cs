@@ -19,8 +19,10 @@ namespace Cynap.Tests
         [Fact]
         public void Connects_and_logs_in_over_wss()
         {
-            var rig = new Rig(ssl: true);
+            bool wss = false;
+            var rig = new Rig(d => d.Line += line => wss |= line.StartsWith("# open wss"), ssl: true);
             rig.Is("Main.LINK_ESTABLISHED_FB", "1");
+            Assert.True(wss);
         }
 
         [Fact]
