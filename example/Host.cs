@@ -127,13 +127,15 @@ namespace Example
                 return null;
             }
             if (!signals.TryGetValue(name, out object sig)) return "no such signal: " + name;
+            if (sig is StringInput s) { s.Set(value ?? ""); return null; }
+            ushort n = 0;
+            if (value != null && !ushort.TryParse(value, out n)) return "not a number: " + value;
             if (sig is DigitalInput d)
             {
                 if (value == null) { d.Set(1); d.Set(0); }
-                else d.Set(ushort.Parse(value));
+                else d.Set(n);
             }
-            else if (sig is AnalogInput a) a.Set(ushort.Parse(value ?? "0"));
-            else if (sig is StringInput s) s.Set(value ?? "");
+            else if (sig is AnalogInput a) a.Set(n);
             else return "not an input: " + name;
             return null;
         }

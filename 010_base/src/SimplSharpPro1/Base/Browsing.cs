@@ -350,7 +350,8 @@ namespace CynapBase
           	byte[] arrLen = BitConverter.GetBytes(nTemp);
             string sTemp = GET_FILES + (char) arrLen[1] + (char) arrLen[0] + sDrive + sFilePath;
 
-			oldPaths.Insert(0, new PathData()); PassToMainQueue(sTemp, 12);
+			oldPaths.Insert(0, new PathData());
+			PassToMainQueue(sTemp, 12);
 		}
 
         public void getDownloadPaths()
