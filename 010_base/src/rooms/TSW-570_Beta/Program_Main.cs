@@ -1622,11 +1622,7 @@ namespace CynapBase
                         }
                     }
 
-                    foreach (string s in QueueTemp)
-                    {
-                        lock (gnQueueBlock) { Queue.AddLast(s); }
-                    }
-                    lock (gnQueueBlock) { QueueTemp.Clear(); }
+                    lock (gnQueueBlock) { foreach (string s in QueueTemp) Queue.AddLast(s); QueueTemp.Clear(); }
                 }
             }
             catch (Exception ex)
