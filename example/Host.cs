@@ -18,6 +18,8 @@ namespace Example
         public readonly Dictionary<string, SplusObject> Modules = new Dictionary<string, SplusObject>();
         public readonly CynapBase.Freeze Freeze = new CynapBase.Freeze();
         public event Action<string, string> Changed;
+        // The wiring that VALID_LOGIN last started (SUBSCRIBE on each module), done when it has run.
+        public Task Wiring = Task.CompletedTask;
 
         readonly Dictionary<object, string> names = new Dictionary<object, string>(ReferenceEqualityComparer.Instance);
         readonly Dictionary<string, object> signals = new Dictionary<string, object>();
@@ -100,9 +102,9 @@ namespace Example
         void OnOutput(SplusObject module, object signal, string value)
         {
             if (!names.TryGetValue(signal, out string name)) return;
-            Print(name, value);
             if (name == "Main.VALID_LOGIN")
-                Task.Run(() => { lock (wiring) { foreach (var s in signals) if (s.Key.EndsWith(".SUBSCRIBE")) ((DigitalInput)s.Value).Set(ushort.Parse(value)); if (value == "1") Freeze.Subscribe(); } });
+                Wiring = Task.Run(() => { lock (wiring) { foreach (var s in signals) if (s.Key.EndsWith(".SUBSCRIBE")) ((DigitalInput)s.Value).Set(ushort.Parse(value)); if (value == "1") Freeze.Subscribe(); } });
+            Print(name, value);
         }
 
         void Print(string name, string value)

@@ -24,7 +24,9 @@ namespace Cynap.Tests
             Device.Start();
             Host = new Host(id);
             Host.Start(Device.Address, password, ssl, "\x00\x11\x22\x33\x44\x55");
-            if (login) Assert.True(Host.WaitFor("Main.VALID_LOGIN", "1", 20000), "no login");
+            if (!login) return;
+            Assert.True(Host.WaitFor("Main.VALID_LOGIN", "1", 20000), "no login");
+            Host.Wiring.Wait();
         }
 
         public void Is(string name, string value, int timeoutMs = 20000)
