@@ -316,7 +316,7 @@ namespace UserModule_CYNAP_BROWSING_CLIENT
                 { __context__.SourceCodeLine = 2749;
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DOWNLOADS [ __iAbortIndex ] . DOWNLOADSTATUS  == "failed"))  ) ) 
                     { __context__.SourceCodeLine = 2751;
-                    CYNAPBROWSING . setDownloadDelete ( ""  ,  PATHS [ __iAbortIndex ] . PATHNAME .ToString()) ; 
+                    CYNAPBROWSING . setDownloadDelete ( ""  ,  DOWNLOADS[ __iAbortIndex ] .DOWNLOADNAME .ToString()) ; 
                     __context__.SourceCodeLine = 2752;
                     
                     
