@@ -13,14 +13,17 @@ namespace Cynap.Tests
                 + "\",\"start\":" + start + ",\"end\":" + end + ",\"pin\":1234,\"state\":" + state + "}";
         }
 
-        // Session S1 now (ends in 30.5 min), then one from yesterday (dropped), then S2 at 09:30-10:45 and S3 at 13:05-00:15 today (UTC).
+        // Session S1 now (ends in 30.5 min), then one from yesterday (dropped), then S2 at 09:30-10:45 and S3 at 13:05-00:15 today (local time),
+        // then one on this day number a year ago (dropped).
         static Rig Calendar(string timeFormat)
         {
-            long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), today = now - now % 86400;
+            long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), today = new DateTimeOffset(DateTime.Today).ToUnixTimeSeconds();
+            long lastYear = new DateTimeOffset(DateTime.Today.AddYears(-1)).ToUnixTimeSeconds();
             string json = "[" + Session("S1", "J\u00fcrgen", "Standup", Math.Max(today, now - 600), now + 1830, 0) + ","
                 + Session("S0", "Old", "Yesterday", today - 3600, today - 1800, 0) + ","
                 + Session("S2", "Ben", "Review", today + 34200, today + 38700, 0) + ","
-                + Session("S3", "Cleo", "Retro", today + 47100, today + 87300, 2) + "]";
+                + Session("S3", "Cleo", "Retro", today + 47100, today + 87300, 2) + ","
+                + Session("S4", "Old", "Last year", lastYear + 36000, lastYear + 37800, 0) + "]";
             var rig = new Rig(d => { d.SetText("CCC9", json); d.SetHex("CB1E", timeFormat); });
             rig.Is("vMeeting.VMEETING_NOW_SUBJECT", "Standup");
             return rig;

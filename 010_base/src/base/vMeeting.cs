@@ -402,7 +402,7 @@ namespace CynapBase
                 {
 
                     ConvertTimeStamp(CurrentTimestamp());
-                    short localTimestamp = dateDay;
+                    DateTime localTimestamp = new DateTime(dateYear, dateMonth, dateDay);
 
                     string validJSON = sJSONvMeetingSessionData.Replace("\"organizer\":\"[]\"", "\"organizer\":{\"email\":\"\",\"name\":\"\"}");
 
@@ -419,7 +419,7 @@ namespace CynapBase
 
                         ConvertTimeStamp(sDate);
 
-                        short sessionDay = dateDay;
+                        DateTime sessionDay = new DateTime(dateYear, dateMonth, dateDay);
 
                         if (sessionDay != localTimestamp)
                         {
@@ -451,7 +451,7 @@ namespace CynapBase
             {
                 // UnixTimeStamp is seconds past epoch
                 System.DateTime dtDateTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-                dtDateTime = dtDateTime.AddSeconds(dUnixTimeStamp);
+                dtDateTime = dtDateTime.AddSeconds(dUnixTimeStamp).ToLocalTime();
 
                 dateYear = Convert.ToInt16(dtDateTime.Year);
                 dateMonth = Convert.ToInt16(dtDateTime.Month);
