@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -164,9 +165,9 @@ namespace Example
             var sb = new StringBuilder();
             for (int i = 0; i < s.Length; i++)
             {
-                if (s[i] == '\\' && i + 3 < s.Length && s[i + 1] == 'x')
+                if (s[i] == '\\' && i + 3 < s.Length && s[i + 1] == 'x' && int.TryParse(s.Substring(i + 2, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out int h))
                 {
-                    sb.Append((char)Convert.ToInt32(s.Substring(i + 2, 2), 16));
+                    sb.Append((char)h);
                     i += 3;
                 }
                 else sb.Append(s[i]);
