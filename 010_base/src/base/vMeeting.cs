@@ -340,7 +340,7 @@ namespace CynapBase
         {
             byte[] convert = BitConverter.GetBytes(nTime);
 
-            string rawData = "\x09\xCC\xCB" + "\x02" + (char)convert[1] + (char)convert[0];
+            string rawData = SET_VM_START_SESSION + "\x02" + (char)convert[1] + (char)convert[0];
 
             PassToMainQueue(rawData);
         }
@@ -350,7 +350,7 @@ namespace CynapBase
             // nTime is in minutes!
             byte[] convert = BitConverter.GetBytes(nTime);
 
-            string rawData = "\x09\xCC\xD5" + "\x02" + (char)convert[1] + (char)convert[0];
+            string rawData = SET_VM_EXTEND_SESSION + "\x02" + (char)convert[1] + (char)convert[0];
 
             PassToMainQueue(rawData);
         }
@@ -402,7 +402,7 @@ namespace CynapBase
                 {
 
                     ConvertTimeStamp(CurrentTimestamp());
-                    DateTime localTimestamp = new DateTime(dateYear, dateMonth, dateDay);
+                    DateTime today = new DateTime(dateYear, dateMonth, dateDay);
 
                     string validJSON = sJSONvMeetingSessionData.Replace("\"organizer\":\"[]\"", "\"organizer\":{\"email\":\"\",\"name\":\"\"}");
 
@@ -421,7 +421,7 @@ namespace CynapBase
 
                         DateTime sessionDay = new DateTime(dateYear, dateMonth, dateDay);
 
-                        if (sessionDay != localTimestamp)
+                        if (sessionDay != today)
                         {
                             vmSessionData.RemoveAt(i);
                             vmSessionDataCount--;
