@@ -139,13 +139,13 @@ namespace CynapBase
 					_listener.Subscribe(_publisher); 
 					_listener.Response += new EventHandler<RaiseArgs>(ReceiveDataHandler);
 					
-					WindowsPublisher.RaiseEvent(GET_WINDOW_STATUS, (short)1);
-					WindowsPublisher.RaiseEvent(GET_WINDOW_FREE, (short)1);
-					WindowsPublisher.RaiseEvent(GET_HDMI1_INFO, (short)3);
-                    WindowsPublisher.RaiseEvent(GET_HDMI2_INFO, (short)3);
-					WindowsPublisher.RaiseEvent(GET_AUX_MODE_STATUS, (short)2);
-                    WindowsPublisher.RaiseEvent(GET_BOOKMARK_LIST, (short)2);
-                    WindowsPublisher.RaiseEvent(GET_VISUALIZER_STATUS, (short)2);
+					WindowsPublisher.RaiseEvent(GET_WINDOW_STATUS, 1);
+					WindowsPublisher.RaiseEvent(GET_WINDOW_FREE, 1);
+					WindowsPublisher.RaiseEvent(GET_HDMI1_INFO, 3);
+                    WindowsPublisher.RaiseEvent(GET_HDMI2_INFO, 3);
+					WindowsPublisher.RaiseEvent(GET_AUX_MODE_STATUS, 2);
+                    WindowsPublisher.RaiseEvent(GET_BOOKMARK_LIST, 2);
+                    WindowsPublisher.RaiseEvent(GET_VISUALIZER_STATUS, 2);
 				}
 				catch(Exception e)
 				{
@@ -167,13 +167,13 @@ namespace CynapBase
 					_listener.Unsubscribe(_publisher);
 					_listener.Response -= new EventHandler<RaiseArgs>(ReceiveDataHandler);
 					
-					WindowsPublisher.RaiseEvent(GET_WINDOW_STATUS, (short)4);
-					WindowsPublisher.RaiseEvent(GET_WINDOW_FREE, (short)4);
-					WindowsPublisher.RaiseEvent(GET_HDMI1_INFO, (short)6);
-                    WindowsPublisher.RaiseEvent(GET_HDMI2_INFO, (short)6);
-					WindowsPublisher.RaiseEvent(GET_AUX_MODE_STATUS, (short)5);
-                    WindowsPublisher.RaiseEvent(GET_BOOKMARK_LIST, (short)5);
-                    WindowsPublisher.RaiseEvent(GET_VISUALIZER_STATUS, (short)5);
+					WindowsPublisher.RaiseEvent(GET_WINDOW_STATUS, 4);
+					WindowsPublisher.RaiseEvent(GET_WINDOW_FREE, 4);
+					WindowsPublisher.RaiseEvent(GET_HDMI1_INFO, 6);
+                    WindowsPublisher.RaiseEvent(GET_HDMI2_INFO, 6);
+					WindowsPublisher.RaiseEvent(GET_AUX_MODE_STATUS, 5);
+                    WindowsPublisher.RaiseEvent(GET_BOOKMARK_LIST, 5);
+                    WindowsPublisher.RaiseEvent(GET_VISUALIZER_STATUS, 5);
 				}
 				catch(Exception e)
 				{
@@ -232,7 +232,7 @@ namespace CynapBase
 		}
 		public void refreshWindowsStructure(int nWindow)
 		{
-			nWindow = nWindow -= 1;
+			nWindow -= 1;
 			
 			gnWindowType = windowType[nWindow];
 			gnWindowSubType = windowSubType[nWindow];
@@ -290,7 +290,7 @@ namespace CynapBase
             {
 	            for (int i = 0; i <= 3; i++)
 	            {
-		            nLength = (short)bytes[p];
+		            nLength = bytes[p];
 		            
 					Array.Copy(bytes, p + 1, array, 0, nLength);
 					
@@ -533,8 +533,7 @@ namespace CynapBase
             else
                 title1 = "";
             i = len1 + len2 + 5;
-            short browserPDFActive = array[i];
-            windowBrowserPDFActive[nWindowNumber] = browserPDFActive;
+            windowBrowserPDFActive[nWindowNumber] = array[i];
                 
             windowBrowserURL[nWindowNumber] = url1;
             windowBrowserTitle[nWindowNumber] = title1;
@@ -772,98 +771,98 @@ namespace CynapBase
         }
 		public void setWindowsClose(int nWindowNumber)
 		{
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			string sData = SET_WINDOW_CONTROL + (char)nWindowNumber + "\x00";
-            PassToMainQueue(sData, (short)12);
-			PassToMainQueue(delayDefault, (short)15);
-            PassToMainQueue(GET_WINDOW_STATUS, (short)12);
-			PassToMainQueue(delayDefault, (short)15);
-            PassToMainQueue(GET_WINDOW_STATUS, (short)12);
+            PassToMainQueue(sData, 12);
+			PassToMainQueue(delayDefault, 15);
+            PassToMainQueue(GET_WINDOW_STATUS, 12);
+			PassToMainQueue(delayDefault, 15);
+            PassToMainQueue(GET_WINDOW_STATUS, 12);
 		}
 		public void setWindowsModeFullscreen(int nWindowNumber)
 		{
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			string sData = SET_WINDOW_CONTROL + (char)nWindowNumber + "\x01";
-            PassToMainQueue(sData, (short)12);
-			PassToMainQueue(delayDefault, (short)15);
-            PassToMainQueue(GET_WINDOW_STATUS, (short)12);
+            PassToMainQueue(sData, 12);
+			PassToMainQueue(delayDefault, 15);
+            PassToMainQueue(GET_WINDOW_STATUS, 12);
 		}
 		public void setWindowsModeNormal(int nWindowNumber)
 		{
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			string sData = SET_WINDOW_CONTROL + (char)nWindowNumber + "\x02";
-            PassToMainQueue(sData, (short)12);
-			PassToMainQueue(delayDefault, (short)15);
-            PassToMainQueue(GET_WINDOW_STATUS, (short)12);
+            PassToMainQueue(sData, 12);
+			PassToMainQueue(delayDefault, 15);
+            PassToMainQueue(GET_WINDOW_STATUS, 12);
 		}
 		public void setWindowsVolumeIn(int nWindowNumber, int nWindowVolume)
 		{
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			string sData = SET_WINDOW_VOLUME + (char)nWindowNumber + "\x04" + (char)nWindowVolume;
-            PassToMainQueue(sData, (short)12);
-			PassToMainQueue(delayDefault, (short)15);
-            PassToMainQueue(GET_WINDOW_STATUS, (short)12);
+            PassToMainQueue(sData, 12);
+			PassToMainQueue(delayDefault, 15);
+            PassToMainQueue(GET_WINDOW_STATUS, 12);
 		}
 		public void setWindowsMuteOn(int nWindowNumber)
 		{
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			string sData = SET_WINDOW_VOLUME + (char)nWindowNumber + "\x03" + "\x01";
-            PassToMainQueue(sData, (short)12);
-			PassToMainQueue(delayDefault, (short)15);
-            PassToMainQueue(GET_WINDOW_STATUS, (short)12);
+            PassToMainQueue(sData, 12);
+			PassToMainQueue(delayDefault, 15);
+            PassToMainQueue(GET_WINDOW_STATUS, 12);
 		}
 		public void setWindowsMuteOff(int nWindowNumber)
 		{
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			string sData = SET_WINDOW_VOLUME + (char)nWindowNumber + "\x03" + "\x00";
-            PassToMainQueue(sData, (short)12);
-			PassToMainQueue(delayDefault, (short)15);
-            PassToMainQueue(GET_WINDOW_STATUS, (short)12);
+            PassToMainQueue(sData, 12);
+			PassToMainQueue(delayDefault, 15);
+            PassToMainQueue(GET_WINDOW_STATUS, 12);
 		}
         public void setWindowsDualScreenmodeOn(int nWindowNumber)
 		{
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			
 			string sData = SET_WINDOW_CONTROL + (char)nWindowNumber + "\x06";
-        	PassToMainQueue(sData, (short)12);
-			PassToMainQueue(delayDefault, (short)15);
-            PassToMainQueue(GET_WINDOW_STATUS, (short)12);
+        	PassToMainQueue(sData, 12);
+			PassToMainQueue(delayDefault, 15);
+            PassToMainQueue(GET_WINDOW_STATUS, 12);
 	    }
 	    public void setWindowsDualScreenmodeOff(int nWindowNumber)
 		{
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			
 			string sData = SET_WINDOW_CONTROL + (char)nWindowNumber + "\x07";
-        	PassToMainQueue(sData, (short)12);
-			PassToMainQueue(delayDefault, (short)15);
-            PassToMainQueue(GET_WINDOW_STATUS, (short)12);
+        	PassToMainQueue(sData, 12);
+			PassToMainQueue(delayDefault, 15);
+            PassToMainQueue(GET_WINDOW_STATUS, 12);
 	    }
 		public void setWindowsDualScreenmodeToggle(int nWindowNumber)
 		{
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			
 			string sData = SET_WINDOW_CONTROL + (char)nWindowNumber + "\x08";
-        	PassToMainQueue(sData, (short)12);
-			PassToMainQueue(delayDefault, (short)15);
-            PassToMainQueue(GET_WINDOW_STATUS, (short)12);
+        	PassToMainQueue(sData, 12);
+			PassToMainQueue(delayDefault, 15);
+            PassToMainQueue(GET_WINDOW_STATUS, 12);
 		}		
 		public void setVisualizerControlCommand(int nWindowNumber, string sAction)
         {
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			
 			string sData = SET_VISUALIZER_CONTROL + "\x02" + (char)nWindowNumber + sAction;
             PassToMainQueue(sData, 12);
         }
         public void setVisualizerControlExtraCommand(int nWindowNumber, string sAction)
 		{
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			
 			string sData = SET_VISUALIZER_CONTROL + "\x04" + (char)nWindowNumber + sAction;
             PassToMainQueue(sData, 12);
         }
         public void setBrowserControlCommand(int nWindowNumber, string sAction)
         {
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			
 			string sData = SET_BROWSER_CONTROL + "\x00" + "\x02" + (char)nWindowNumber + sAction;
             PassToMainQueue(sData, 12);
@@ -871,7 +870,7 @@ namespace CynapBase
         public void setBrowserControlExtraCommand(int nWindowNumber, string sBrowserURL) // Window Number, Browser URL
         {
  			int len = sBrowserURL.Length + 2;
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			string sData;
             byte[] bytes = BitConverter.GetBytes(len);
 			sData = SET_BROWSER_CONTROL + (char)bytes[1] + (char)bytes[0] + (char)nWindowNumber + "\x00" + sBrowserURL;
@@ -879,42 +878,42 @@ namespace CynapBase
         }
         public void setImageControlCommand(int nWindowNumber, string sAction)
         {
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			
 			string sData = SET_IMAGE_CONTROL + "\x00" + "\x02" + (char)nWindowNumber + sAction;
             PassToMainQueue(sData, 12);
         }
         public void setVideoControlCommand(int nWindowNumber, string sAction)
         {
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			
 			string sData = SET_VIDEO_CONTROL + "\x00" + "\x02" + (char)nWindowNumber + sAction;
             PassToMainQueue(sData, 12);
         }
         public void setPDFControlCommand(int nWindowNumber, string sAction)
         {
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			
 			string sData = SET_PDF_CONTROL + "\x00" + "\x02" + (char)nWindowNumber + sAction;
             PassToMainQueue(sData, 12);
         }
         public void setOfficeControlCommand(int nWindowNumber, string sAction)
         {
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			
 			string sData = SET_OFFICE_CONTROL + "\x00" + "\x02" + (char)nWindowNumber + sAction;
             PassToMainQueue(sData, 12);
         }
         public void setAudioControlCommand(int nWindowNumber, string sAction)
         {
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			
 			string sData = SET_AUDIO_CONTROL + "\x00" + "\x02" + (char)nWindowNumber + sAction;
             PassToMainQueue(sData, 12);
         }
         public void setOffice365ControlCommand(int nWindowNumber, string sAction)
         {
-			nWindowNumber = nWindowNumber -= 1;
+			nWindowNumber -= 1;
 			
 			string sData = SET_OFFICE365_CONTROL + "\x00" + "\x02" + (char)nWindowNumber + sAction;
             PassToMainQueue(sData, 12);
