@@ -596,27 +596,27 @@ namespace CynapBase
             //----------
             if (CommandType == 1)//-- addPollHigh --
             {
-                pollAdd(Message, 1);
+                pollAdd(Message, QUEUE_HIGH);
             }
             else if (CommandType == 2)//-- addPollMed --
             {
-                pollAdd(Message, 2);
+                pollAdd(Message, QUEUE_MEDIUM);
             }
             else if (CommandType == 3)//-- addPollLow --
             {
-                pollAdd(Message, 3);
+                pollAdd(Message, QUEUE_LOW);
             }
             else if (CommandType == 4)//-- removePollHigh --
             {
-                pollRemove(Message, 1);
+                pollRemove(Message, QUEUE_HIGH);
             }
             else if (CommandType == 5)//-- removePollMed --
             {
-                pollRemove(Message, 2);
+                pollRemove(Message, QUEUE_MEDIUM);
             }
             else if (CommandType == 6)//-- removePollLow --
             {
-                pollRemove(Message, 3);
+                pollRemove(Message, QUEUE_LOW);
             }
             //--------------
             //-- Commands --
@@ -969,12 +969,12 @@ namespace CynapBase
             // Connect to Socket as a client
             client = new WebSocketClient();
 
-            if ((ushort)gnConnectionType == 1) ///-- SSL IAS --///
+            if (gnConnectionType == 1) ///-- SSL IAS --///
             {
                 client.Host = ipAddress;
                 client.URL = "wss://" + ipAddress + "/xxx";
                 client.Port = 443;// do not change port from 443
-                client.SSL = Convert.ToBoolean(value: true);
+                client.SSL = true;
                 client.Origin = "https://" + ipAddress;
                 client.VerifyServerCertificate = false;
             }
@@ -983,7 +983,7 @@ namespace CynapBase
                 client.Host = ipAddress;
                 client.URL = "ws://" + ipAddress + "/xxx";
                 client.Port = 80;
-                client.SSL = Convert.ToBoolean(value: false);
+                client.SSL = false;
                 client.Origin = "http://" + ipAddress;
                 client.VerifyServerCertificate = false;
             }
@@ -1486,15 +1486,15 @@ namespace CynapBase
         #region Poll add and remove from lists
         private void pollRemove(string sCommand, ushort Priority)
         {
-            if (Priority == 1)
+            if (Priority == QUEUE_HIGH)
             {
                 pollHigh.Remove(sCommand);
             }
-            else if (Priority == 2)
+            else if (Priority == QUEUE_MEDIUM)
             {
                 pollMed.Remove(sCommand);
             }
-            else if (Priority == 3)
+            else if (Priority == QUEUE_LOW)
             {
                 pollLow.Remove(sCommand);
             }
@@ -1502,15 +1502,15 @@ namespace CynapBase
 
         private void pollAdd(string sCommand, ushort Priority)
         {
-            if (Priority == 1)
+            if (Priority == QUEUE_HIGH)
             {
                 pollHigh.Add(sCommand);
             }
-            else if (Priority == 2)
+            else if (Priority == QUEUE_MEDIUM)
             {
                 pollMed.Add(sCommand);
             }
-            else if (Priority == 3)
+            else if (Priority == QUEUE_LOW)
             {
                 pollLow.Add(sCommand);
             }
@@ -1693,10 +1693,10 @@ namespace CynapBase
                             {
                                 if (Queue.Count > 0)
                                 {
-                                    addToUserQueue(Queue.First(), 0);
+                                    addToUserQueue(Queue.First(), NO_WAIT_STATES);
                                     Queue.RemoveFirst();
                                 }
-                                else addToUserQueue("DELAY", 0);
+                                else addToUserQueue("DELAY", NO_WAIT_STATES);
                             }
                         }
                     }
@@ -1744,26 +1744,26 @@ namespace CynapBase
             //-------------------
 
             #region Poll High
-            pollAdd(GET_USER_DATA_STATUS, 1);
-            pollAdd(GET_PIN_ROOM, 1);
-            pollAdd(GET_PIN_BYOD, 1);
-            pollAdd(GET_USER_DATA_SETTINGS_USB, 1);
+            pollAdd(GET_USER_DATA_STATUS, QUEUE_HIGH);
+            pollAdd(GET_PIN_ROOM, QUEUE_HIGH);
+            pollAdd(GET_PIN_BYOD, QUEUE_HIGH);
+            pollAdd(GET_USER_DATA_SETTINGS_USB, QUEUE_HIGH);
             #endregion
             #region Poll Med
 
 
-            pollAdd(GET_POWER_STATUS, 2);
-            pollAdd(GET_SKYPE_ACCOUNTS, 2);
-            pollAdd(GET_OFFICE365_ACCOUNT_STATE, 2);
-            pollAdd(GET_SPLASHSCREEN_MODE, 2);
-            pollAdd(GET_USER_DATA_SETTINGS_INT, 2);
+            pollAdd(GET_POWER_STATUS, QUEUE_MEDIUM);
+            pollAdd(GET_SKYPE_ACCOUNTS, QUEUE_MEDIUM);
+            pollAdd(GET_OFFICE365_ACCOUNT_STATE, QUEUE_MEDIUM);
+            pollAdd(GET_SPLASHSCREEN_MODE, QUEUE_MEDIUM);
+            pollAdd(GET_USER_DATA_SETTINGS_INT, QUEUE_MEDIUM);
 
-            pollAdd(GET_PIP_MODE, 2);
-            pollAdd(GET_PIP_STATE, 2);
+            pollAdd(GET_PIP_MODE, QUEUE_MEDIUM);
+            pollAdd(GET_PIP_STATE, QUEUE_MEDIUM);
             #endregion
             #region Poll Low
-            pollAdd(GET_BOXNAME, 3);
-            pollAdd(GET_FIRMWARE_STATUS, 3);
+            pollAdd(GET_BOXNAME, QUEUE_LOW);
+            pollAdd(GET_FIRMWARE_STATUS, QUEUE_LOW);
             #endregion
 
         }
@@ -1953,9 +1953,6 @@ namespace CynapBase
         {
             if (!(sData.Length < 5))
             {
-                byte[] xTemp = Encoding.GetEncoding("latin1").GetBytes(sData);
-                int leading = xTemp[3];
-
                 gsBoxname = sData.Remove(0, 4);
                 EventBoxnameUpdate(this, null);
             }
@@ -2073,7 +2070,7 @@ namespace CynapBase
 
         public void sendHideFirmware()
         {
-            addToUserQueue(SET_FIRMWARE_SKIP, 0);
+            addToUserQueue(SET_FIRMWARE_SKIP, NO_WAIT_STATES);
         }
 
         public void sendUserSettingsCancel()
@@ -2085,30 +2082,30 @@ namespace CynapBase
             //--------------
             if (amSources) { publisherSources.RaiseEvent("\xFF\xFF\xFA\x00"); }
 
-            addToUserQueue(SET_CANCEL_USER_SETTINGS, 0);
-            addToUserQueue(GET_USER_DATA_STATUS, 0);
+            addToUserQueue(SET_CANCEL_USER_SETTINGS, NO_WAIT_STATES);
+            addToUserQueue(GET_USER_DATA_STATUS, NO_WAIT_STATES);
         }
 
         public void sendUserSettingsLoad(short nSkypeLocalSettings)
         {
             gnUserDataBypassFlag = false;
 
-            addToUserQueue(SET_LOAD_USER_SETTINGS, 0);
+            addToUserQueue(SET_LOAD_USER_SETTINGS, NO_WAIT_STATES);
 
             if (gnUserDataOffice365 == 1)
             {
                 if (nSkypeLocalSettings == 1)
                 {
-                    addToUserQueue(SET_SKYPE_USE_LOCAL_SETTINGS, 0);
+                    addToUserQueue(SET_SKYPE_USE_LOCAL_SETTINGS, NO_WAIT_STATES);
                 }
                 else
                 {
-                    addToUserQueue(SET_SKYPE_DONT_USE_LOCAL_SETTINGS, 0);
+                    addToUserQueue(SET_SKYPE_DONT_USE_LOCAL_SETTINGS, NO_WAIT_STATES);
                 }
             }
             else
             {
-                addToUserQueue(SET_SKYPE_DONT_USE_LOCAL_SETTINGS, 0);
+                addToUserQueue(SET_SKYPE_DONT_USE_LOCAL_SETTINGS, NO_WAIT_STATES);
             }
 
             //--------------
@@ -2117,39 +2114,39 @@ namespace CynapBase
             if (amCloudServices) { publisherCloudServices.RaiseEvent("\xFF\xFF\xFA"); }
             if (amSources) { publisherSources.RaiseEvent("\xFF\xFF\xFA\x01"); }
 
-            addToUserQueue(GET_USER_DATA_STATUS, 0);
+            addToUserQueue(GET_USER_DATA_STATUS, NO_WAIT_STATES);
         }
 
         public void sendUserSettingsSave()
         {
             gnUserDataBypassFlag = false;
-            addToUserQueue(SET_SAVE_USER_SETTINGS, 0);
+            addToUserQueue(SET_SAVE_USER_SETTINGS, NO_WAIT_STATES);
         }
 
         public void sendCloseWindows()
         {
-            addToUserQueue(SET_CLOSE_WINDOW1, 0);
-            addToUserQueue(SET_CLOSE_WINDOW2, 0);
-            addToUserQueue(SET_CLOSE_WINDOW3, 0);
+            addToUserQueue(SET_CLOSE_WINDOW1, NO_WAIT_STATES);
+            addToUserQueue(SET_CLOSE_WINDOW2, NO_WAIT_STATES);
+            addToUserQueue(SET_CLOSE_WINDOW3, NO_WAIT_STATES);
             addToUserQueue(SET_CLOSE_WINDOW4, 4);
-            addToUserQueue(GET_WINDOW_STATUS, 0);
+            addToUserQueue(GET_WINDOW_STATUS, NO_WAIT_STATES);
         }
 
         public void sendTakeSnapshot()
         {
-            addToUserQueue(SET_SNAPSHOT, 0);
+            addToUserQueue(SET_SNAPSHOT, NO_WAIT_STATES);
         }
 
         public void sendPowerOn()
         {
             CustomSocketSend(SET_POWER_ON);
-            addToUserQueue(GET_POWER_STATUS, 0);
+            addToUserQueue(GET_POWER_STATUS, NO_WAIT_STATES);
         }
 
         public void sendPowerOff()
         {
             addToUserQueue(SET_POWER_OFF, 4);
-            addToUserQueue(GET_POWER_STATUS, 0);
+            addToUserQueue(GET_POWER_STATUS, NO_WAIT_STATES);
         }
 
         public void sendPowerToggle()
@@ -2162,24 +2159,24 @@ namespace CynapBase
             {
                 addToUserQueue(SET_POWER_ON, 5);
             }
-            addToUserQueue(GET_POWER_STATUS, 0);
+            addToUserQueue(GET_POWER_STATUS, NO_WAIT_STATES);
         }
 
         public void sendSplahScreenOn()
         {
-            addToUserQueue(SET_SPLASH_SCREEN_SHOW, 0);
+            addToUserQueue(SET_SPLASH_SCREEN_SHOW, NO_WAIT_STATES);
         }
 
         public void sendPiPOn()
         {
-            addToUserQueue(SET_PIP_ON, 0);
-            addToUserQueue(GET_PIP_STATE, 0);
+            addToUserQueue(SET_PIP_ON, NO_WAIT_STATES);
+            addToUserQueue(GET_PIP_STATE, NO_WAIT_STATES);
         }
 
         public void sendPiPOff()
         {
             addToUserQueue(SET_PIP_OFF, 1);
-            addToUserQueue(GET_PIP_STATE, 0);
+            addToUserQueue(GET_PIP_STATE, NO_WAIT_STATES);
         }
 
         public void sendPiPToggle()
@@ -2192,19 +2189,19 @@ namespace CynapBase
             {
                 addToUserQueue(SET_PIP_ON, 1);
             }
-            addToUserQueue(GET_PIP_STATE, 0);
+            addToUserQueue(GET_PIP_STATE, NO_WAIT_STATES);
         }
 
         public void sendOffice365AccountLocal()
         {
             addToUserQueue(SET_WINDOW_OFFICE365_LOCAL, 1);
-            addToUserQueue(GET_OFFICE365_ACCOUNT_STATE, 0);
+            addToUserQueue(GET_OFFICE365_ACCOUNT_STATE, NO_WAIT_STATES);
         }
 
         public void sendOffice365AccountUser()
         {
             addToUserQueue(SET_WINDOW_OFFICE365_USER, 1);
-            addToUserQueue(GET_OFFICE365_ACCOUNT_STATE, 0);
+            addToUserQueue(GET_OFFICE365_ACCOUNT_STATE, NO_WAIT_STATES);
         }
 
         public void sendOffice365AccountToggle()
@@ -2217,7 +2214,7 @@ namespace CynapBase
             {
                 addToUserQueue(SET_WINDOW_OFFICE365_LOCAL, 1);
             }
-            addToUserQueue(GET_OFFICE365_ACCOUNT_STATE, 0);
+            addToUserQueue(GET_OFFICE365_ACCOUNT_STATE, NO_WAIT_STATES);
         }
         
 
