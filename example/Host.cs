@@ -26,7 +26,7 @@ namespace Example
         readonly Dictionary<string, object> signals = new Dictionary<string, object>();
         readonly ConcurrentDictionary<string, string> values = new ConcurrentDictionary<string, string>();
         readonly short id;
-        readonly object wiring = new object();
+        readonly object wiringLock = new object();
 
         public Host(short groupId)
         {
@@ -104,7 +104,7 @@ namespace Example
         {
             if (!names.TryGetValue(signal, out string name)) return;
             if (name == "Main.VALID_LOGIN")
-                Wiring = Task.Run(() => { lock (wiring) { foreach (var s in signals) if (s.Key.EndsWith(".SUBSCRIBE")) ((DigitalInput)s.Value).Set(ushort.Parse(value)); if (value == "1") Freeze.Subscribe(); } });
+                Wiring = Task.Run(() => { lock (wiringLock) { foreach (var s in signals) if (s.Key.EndsWith(".SUBSCRIBE")) ((DigitalInput)s.Value).Set(ushort.Parse(value)); if (value == "1") Freeze.Subscribe(); } });
             Print(name, value);
         }
 

@@ -95,23 +95,23 @@ namespace CynapBase
         }
 
 
-        public void ProcessRemotePulse(int sData)
+        public void ProcessRemotePulse(int nKey)
         {
-            string rawData = SET_REMOTE_COMMAND + (char)sData + REMOTE_PULSE;  // pulse
+            string rawData = SET_REMOTE_COMMAND + (char)nKey + REMOTE_PULSE;  // pulse
 
             PassToMainQueue(rawData);
         }
 
-        public void ProcessRemotePress(int sData)
+        public void ProcessRemotePress(int nKey)
         {
-            string rawData = SET_REMOTE_COMMAND + (char)sData + REMOTE_PRESS;  // press
+            string rawData = SET_REMOTE_COMMAND + (char)nKey + REMOTE_PRESS;  // press
 
             PassToMainQueue(rawData);
         }
 
-        public void ProcessRemoteRelease(int sData)
+        public void ProcessRemoteRelease(int nKey)
         {
-            string rawData = SET_REMOTE_COMMAND + (char)sData + REMOTE_RELEASE;  // release
+            string rawData = SET_REMOTE_COMMAND + (char)nKey + REMOTE_RELEASE;  // release
 
             PassToMainQueue(rawData);
         }
