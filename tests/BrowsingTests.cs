@@ -31,7 +31,7 @@ namespace Cynap.Tests
         }
 
         // A rig whose device is on (commands typed before that are dropped), with six list lines.
-        Rig New(Action<Device> state = null)
+        Rig Powered(Action<Device> state = null)
         {
             var rig = new Rig(state);
             rig.Is("Main.POWER_ON_FB", "1");
@@ -42,7 +42,7 @@ namespace Cynap.Tests
         // Lists the internal drive (named: once the drive list has given its name).
         Rig Internal(bool named = false, Action<Device> state = null)
         {
-            var rig = New(state);
+            var rig = Powered(state);
             if (named) rig.Is("Browsing.DRIVE_INTERNAL_NAME", "Internal");
             rig.Sends("Browsing.DRIVE_INTERNAL_SELECT", Files("Internal:///"));
             rig.Is("Browsing.PATH_NAME[2]", "report.pdf");
@@ -52,7 +52,7 @@ namespace Cynap.Tests
         // Lists Dropbox (connected) with six lines.
         Rig Dropbox()
         {
-            var rig = New(Cloud);
+            var rig = Powered(Cloud);
             rig.Received("08 CB 4C");
             Thread.Sleep(500);
             rig.Sends("Browsing.DRIVE_DROPBOX_SELECT", Files("dropbox:///"));
@@ -89,7 +89,7 @@ namespace Cynap.Tests
         [Fact]
         public void Selecting_a_local_drive_lists_its_files()
         {
-            var rig = New();
+            var rig = Powered();
             rig.Is("Browsing.DRIVE_INTERNAL_MOUNTED", "1");
             rig.Sends("Browsing.DRIVE_INTERNAL_SELECT", Files("Internal:///"));
             rig.Is("Browsing.BROWSE_FILES_SUBPAGE_FB", "1");
@@ -158,7 +158,7 @@ namespace Cynap.Tests
         [Fact]
         public void A_direct_path_lists_that_path()
         {
-            var rig = New();
+            var rig = Powered();
             rig.Sends("Browsing.BROWSE_PATH_DIRECT USB:///", Files("USB:///"));
             rig.Is("Browsing.NUMBER_OF_PATHS", "2");
             rig.Is("Browsing.PATH_NAME[1]", "photo.jpg");
@@ -169,7 +169,7 @@ namespace Cynap.Tests
         [Fact]
         public void List_size_and_scrolling_move_the_lines()
         {
-            var rig = New();
+            var rig = Powered();
             rig.Host.Enter("Browsing.NUMBER_OF_FILE_LINES 2");
             rig.Sends("Browsing.DRIVE_INTERNAL_SELECT", Files("Internal:///"));
             rig.Is("Browsing.PATH_NAME[1]", "Documents");
@@ -261,7 +261,7 @@ namespace Cynap.Tests
         [Fact]
         public void Downloads_list_shows_the_downloads()
         {
-            var rig = New(d => d.SetText("CB7B", "[{\"filename\":\"report.pdf\",\"status\":\"done\",\"preload\":0},{\"filename\":\"gone.pdf\",\"status\":\"abort\",\"preload\":0}]"));
+            var rig = Powered(d => d.SetText("CB7B", "[{\"filename\":\"report.pdf\",\"status\":\"done\",\"preload\":0},{\"filename\":\"gone.pdf\",\"status\":\"abort\",\"preload\":0}]"));
             rig.Is("Browsing.GET_DOWNLOADS_AVAILABLE", "1");
             rig.Device.ClearLog();
             Task.Run(() => rig.Host.Enter("Browsing.GET_DOWNLOADS"));
@@ -290,7 +290,7 @@ namespace Cynap.Tests
         [Fact]
         public void Uploads_list_shows_the_uploads()
         {
-            var rig = New(d => d.SetText("CBC1", "[{\"file\":\"slides.pptx\",\"status\":\"done\",\"progress\":100,\"index\":0},{\"file\":\"gone.pdf\",\"status\":\"aborted\",\"progress\":0,\"index\":1}]"));
+            var rig = Powered(d => d.SetText("CBC1", "[{\"file\":\"slides.pptx\",\"status\":\"done\",\"progress\":100,\"index\":0},{\"file\":\"gone.pdf\",\"status\":\"aborted\",\"progress\":0,\"index\":1}]"));
             rig.Is("Browsing.GET_UPLOADS_AVAILABLE", "1");
             rig.Device.ClearLog();
             Task.Run(() => rig.Host.Enter("Browsing.GET_UPLOADS"));
@@ -306,7 +306,7 @@ namespace Cynap.Tests
         [Fact]
         public void Pressing_a_download_or_upload_line_opens_or_retries_it()
         {
-            var rig = New(d =>
+            var rig = Powered(d =>
             {
                 d.SetText("CB7B", "[{\"filename\":\"report.pdf\",\"status\":\"done\",\"preload\":0},{\"filename\":\"bad.pdf\",\"status\":\"failed\",\"preload\":0}]");
                 d.SetText("CBC1", "[{\"file\":\"Internal:///up.pdf\",\"status\":\"failed\",\"progress\":0,\"index\":7}]");
@@ -326,7 +326,7 @@ namespace Cynap.Tests
         [Fact]
         public void Aborting_a_line_stops_its_download_or_upload()
         {
-            var rig = New(d =>
+            var rig = Powered(d =>
             {
                 d.SetText("CB7B", "[{\"filename\":\"big.mp4\",\"status\":\"running\",\"preload\":40},{\"filename\":\"bad.pdf\",\"status\":\"failed\",\"preload\":0}]");
                 d.SetText("CBC1", "[{\"file\":\"Internal:///up.pdf\",\"status\":\"running\",\"progress\":10,\"index\":7,\"target\":\"USB\"}]");
@@ -370,7 +370,7 @@ namespace Cynap.Tests
         [Fact]
         public void Local_and_cloud_sources_open_the_drive_pages()
         {
-            var rig = New();
+            var rig = Powered();
             rig.Host.Enter("Sources.SOURCE_LOCALFILE");
             rig.Is("Browsing.BROWSE_LOCAL_DRIVES_SUBPAGE_FB", "1");
             rig.Is("Browsing.BROWSE_LIST_HEADER_TEXT", "Files");

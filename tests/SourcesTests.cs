@@ -11,7 +11,7 @@ namespace Cynap.Tests
         const int Poll = 40000;
 
         // A rig whose device is on: ProgramMain drops user commands until it has read power on.
-        static Rig On(Action<Device> state = null)
+        static Rig Powered(Action<Device> state = null)
         {
             var rig = new Rig(state);
             rig.Is("Main.POWER_ON_FB", "1");
@@ -66,7 +66,7 @@ namespace Cynap.Tests
         [Fact]
         public void Inputs_open_the_visualizer_or_hdmi_window_by_input_type()
         {
-            var rig = On();
+            var rig = Powered();
             rig.Is("Sources.INPUT2_NAME", "HDMI 2", Poll);
             rig.Sends("Sources.SOURCE_INPUT1", "0D CB 27 00 02 01 00");
             rig.Received("08 CB BA 00");
@@ -77,7 +77,7 @@ namespace Cynap.Tests
         [Fact]
         public void Each_source_button_opens_its_window_and_rereads_the_window_status()
         {
-            var rig = On(d => d.SetText("CC19", "[]")); // no WebRTC client with a URL: SOURCE_WEBRTC opens a plain one
+            var rig = Powered(d => d.SetText("CC19", "[]")); // no WebRTC client with a URL: SOURCE_WEBRTC opens a plain one
             foreach (var (input, frame) in new[] {
                 ("SOURCE_BROWSER", "0D CB 27 00 02 03 00"),
                 ("SOURCE_WHITEBOARD", "0D CB 27 00 02 0D 00"),
@@ -103,7 +103,7 @@ namespace Cynap.Tests
         {
             string url = "https://webrtc.example.com/team";
             string urlFrame = "0D CB 27 00 " + (url.Length + 1).ToString("X2") + " 0F " + Device.ToHex(System.Text.Encoding.UTF8.GetBytes(url));
-            var rig = On(d => d.SetText("CC19", "[{\"name\":\"Team room\",\"url\":\"" + url + "\"},{\"name\":\"Plain\",\"url\":\"\"}]"));
+            var rig = Powered(d => d.SetText("CC19", "[{\"name\":\"Team room\",\"url\":\"" + url + "\"},{\"name\":\"Plain\",\"url\":\"\"}]"));
             rig.Is("Sources.WEBRTC_SPECIAL_ENABLED[1]", "1", Poll);
             rig.Is("Sources.WEBRTC_SPECIAL_NAME[2]", "Plain");
             Assert.NotEqual("1", rig.Host.Get("Sources.WEBRTC_SPECIAL_ENABLED[2]"));
@@ -122,7 +122,7 @@ namespace Cynap.Tests
         [Fact]
         public void Stream_buttons_open_the_stream_of_their_source()
         {
-            var rig = On(d => d.SetText("CCA6", "[{\"available\":1,\"type\":11,\"name\":\"S-A\",\"index\":2,\"subtype\":11},{\"available\":1,\"type\":16,\"name\":\"List\",\"index\":0}]"));
+            var rig = Powered(d => d.SetText("CCA6", "[{\"available\":1,\"type\":11,\"name\":\"S-A\",\"index\":2,\"subtype\":11},{\"available\":1,\"type\":16,\"name\":\"List\",\"index\":0}]"));
             rig.Is("Sources.SOURCE_STREAM_ENABLED[1]", "1", Poll);
             rig.Sends("Sources.SOURCE_STREAM[1]", "0D CB 27 00 02 11 02");
             rig.Received("08 CB BA 00");
@@ -135,7 +135,7 @@ namespace Cynap.Tests
         public void Office365_with_user_data_asks_for_the_popup_and_opens_the_app_after_loading()
         {
             // vMeeting off: its calendar would hide the user-data popup on the main client
-            var rig = On(d => { d.SetHex("CB8B", "03"); d.SetHex("CCD7", "00"); });
+            var rig = Powered(d => { d.SetHex("CB8B", "03"); d.SetHex("CCD7", "00"); });
             // two user-data reads after the status read: Sources has status 3 and the Office365 flag
             rig.Device.ClearLog();
             rig.Received("08 F9 6E");
@@ -164,7 +164,7 @@ namespace Cynap.Tests
         [Fact]
         public void Mirroring_switches_on_and_off_and_waiting_follows_the_status()
         {
-            var rig = On();
+            var rig = Powered();
             rig.Sends("Sources.SOURCE_MIRROR", "09 CB D8 01 01");
             rig.Is("Sources.SOURCE_MIRROR_WAITING", "1");
             rig.Sends("Sources.SOURCE_MIRRORING_CLOSE", "09 CB D8 01 00");
