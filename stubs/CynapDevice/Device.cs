@@ -37,7 +37,7 @@ namespace CynapDevice
 
         private static readonly byte[] UserDataReplyId = { 0xCB, 0xEB };
 
-        // The id -> reply form table (shared/analysis/protocol.md, and the parsers in 010_base/src).
+        // The id -> reply form table (from the parsers in CynapBase).
         private static readonly Dictionary<string, ReplyForm> ReplyForms = new Dictionary<string, ReplyForm>(StringComparer.Ordinal)
         {
             { "CBBA", new ReplyForm(0x0C) },                   // window status (Windows.ProcessWindowsCommand)
@@ -372,8 +372,8 @@ namespace CynapDevice
             switch (kind)
             {
                 case 0x0A:
-                    int L = payload.Length;
-                    head = new byte[] { 0x0A, 0x01, r0, r1, (byte)(L >> 24), (byte)(L >> 16), (byte)(L >> 8), (byte)L };
+                    int length = payload.Length;
+                    head = new byte[] { 0x0A, 0x01, r0, r1, (byte)(length >> 24), (byte)(length >> 16), (byte)(length >> 8), (byte)length };
                     break;
                 case 0x0C:
                     head = new byte[] { 0x0C, r0, r1, (byte)(payload.Length >> 8), (byte)payload.Length };
@@ -400,7 +400,7 @@ namespace CynapDevice
 
         private static byte[] Slice(byte[] frame, int start, long declared)
         {
-            long count = Math.Max(0, Math.Min(declared, (long)frame.Length - start));
+            long count = Math.Max(0, Math.Min(declared, frame.Length - start));
             var part = new byte[count];
             Array.Copy(frame, start, part, 0, count);
             return part;

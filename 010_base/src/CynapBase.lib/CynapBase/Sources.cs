@@ -285,8 +285,7 @@ namespace CynapBase
             {
                 try
                 {
-                    List<WebRTCData> list = JsonConvert.DeserializeObject<List<WebRTCData>>(GetExtendedPayload(sData));
-                    WebRTCClients = list ?? new List<WebRTCData>();
+                    WebRTCClients = JsonConvert.DeserializeObject<List<WebRTCData>>(GetExtendedPayload(sData)) ?? new List<WebRTCData>();
                     gnNumberOfWebRTCClients = (short)Math.Min(WebRTCClients.Count, MAX_WEBRTC_CLIENTS);
                     EventWebRTCListUpdate?.Invoke(this, null);
                 }
@@ -306,8 +305,7 @@ namespace CynapBase
                     byte[] lBytes = Encoding.GetEncoding("latin1").GetBytes(sData);
                     int nLength = (lBytes[3] << 8) + lBytes[4];
                     string sJSON = DecodeFromUtf8(sData.Substring(5, Math.Min(nLength, sData.Length - 5)));
-                    List<StreamSourceData> list = JsonConvert.DeserializeObject<List<StreamSourceData>>(sJSON);
-                    StreamSources = list ?? new List<StreamSourceData>();
+                    StreamSources = JsonConvert.DeserializeObject<List<StreamSourceData>>(sJSON) ?? new List<StreamSourceData>();
                     EventStreamSourceListUpdate?.Invoke(this, null);
                 }
                 catch (Exception e)
