@@ -148,8 +148,8 @@ namespace CynapBase
             if (sData.Length >= 5)
             {
                 byte[] lBytes = System.Text.Encoding.GetEncoding("latin1").GetBytes(sData);
-                gnDropboxMode = lBytes[5];
-                gnGoogleDriveMode = lBytes[4];
+                gnDropboxMode = lBytes[4];
+                gnGoogleDriveMode = lBytes[5];
                 gnBoxMode = lBytes[6];
                 gnJianguoyunMode = lBytes[7];
                 gnOneDriveMode = lBytes[8];

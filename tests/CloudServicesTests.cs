@@ -14,20 +14,20 @@ namespace Cynap.Tests
             return rig;
         }
 
-        // Dropbox and Google Drive modes are kept equal: ProcessCloudModeCommand reads them from bytes 5 and 4
-        // (the reverse of the status frame); which the device means is not known here, so it is left as written.
         [Fact]
         public void Status_and_mode_show_the_devices_cloud_state()
         {
-            var rig = new Rig(d => { d.SetHex("CB4C", "01 02 03 04 05 06"); d.SetHex("CB8F", "00 00 01 00 01 00"); });
+            var rig = new Rig(d => { d.SetHex("CB4C", "01 02 03 04 05 06"); d.SetHex("CB8F", "01 00 01 00 01 00"); });
             for (int i = 0; i < 6; i++) rig.Is("CloudServices." + Drives[i] + "STATUS", (i + 1).ToString(), 40000);
             rig.Is("CloudServices.SHOW_BOX_ENABLED", "1", 40000);
+            rig.Is("CloudServices.SHOW_DROPBOX_ENABLED", "1");
             rig.Is("CloudServices.SHOW_ONEDRIVE_ENABLED", "1");
             rig.Is("CloudServices.SHOW_SOURCE_CLOUDFILE", "1");
-            foreach (string d in new[] { "DROPBOX", "GOOGLEDRIVE", "JIANGUOYUN", "WEBDAV" })
+            foreach (string d in new[] { "GOOGLEDRIVE", "JIANGUOYUN", "WEBDAV" })
                 Assert.NotEqual("1", rig.Host.Get("CloudServices.SHOW_" + d + "_ENABLED"));
             rig.Device.SetHex("CB8F", "00 00 00 00 00 00");
             rig.Is("CloudServices.SHOW_BOX_ENABLED", "0", 40000);   // a medium poll: about every 20 s
+            rig.Is("CloudServices.SHOW_DROPBOX_ENABLED", "0");
             rig.Is("CloudServices.SHOW_ONEDRIVE_ENABLED", "0");
             rig.Is("CloudServices.SHOW_SOURCE_CLOUDFILE", "0");
         }
