@@ -167,7 +167,7 @@ namespace CynapBase
 
         void ProcessScreenSaverSettingCommand(string sData)
         {
-            if (sData.Length < 5)
+            if (sData.Length < 11)
             {
                 return;
             }
