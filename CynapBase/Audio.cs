@@ -177,7 +177,7 @@ namespace CynapBase
                 Byte[] bData = Encoding.GetEncoding("latin1").GetBytes(sData);
                 gnMasterVolume = bData[4];
              
-                EventMasterVolumeUpdate(this, null);
+                EventMasterVolumeUpdate?.Invoke(this, null);
             }
         }
 
@@ -188,7 +188,7 @@ namespace CynapBase
                 Byte[] bData = Encoding.GetEncoding("latin1").GetBytes(sData);
                 gnMasterMuteStatus = bData[4];
 
-                EventMasterMuteStatusUpdate(this, null);
+                EventMasterMuteStatusUpdate?.Invoke(this, null);
             }
         }
 
@@ -199,7 +199,7 @@ namespace CynapBase
                 Byte[] bData = Encoding.GetEncoding("latin1").GetBytes(sData);
                 gnMicMuteStatus = bData[4];
 
-                EventMicMuteStatusUpdate(this, null);
+                EventMicMuteStatusUpdate?.Invoke(this, null);
             }
         }
 
@@ -210,7 +210,7 @@ namespace CynapBase
                 Byte[] bData = Encoding.GetEncoding("latin1").GetBytes(sData);
                 gnMicStatus = bData[4];
 
-                EventMicStatusUpdate(this, null);
+                EventMicStatusUpdate?.Invoke(this, null);
             }
         }
 
