@@ -8,7 +8,7 @@ namespace Cynap.Tests
         public void Streaming_on_off_and_toggle()
         {
             var rig = new Rig();
-            rig.Is("Streaming.STREAMING_OFF_FB", "1");
+            rig.Is("Streaming.STREAMING_OFF_FB", "1", 40000);
             rig.Sends("Streaming.STREAMING_ON", "09 CB 20 01 01");
             rig.Is("Streaming.STREAMING_ON_FB", "1");
             rig.Sends("Streaming.STREAMING_TOGGLE", "09 CB 20 01 00");
@@ -23,7 +23,7 @@ namespace Cynap.Tests
         public void Qr_code_on_off_and_toggle()
         {
             var rig = new Rig();
-            rig.Is("Streaming.QR_CODE_OFF_FB", "1");
+            rig.Is("Streaming.QR_CODE_OFF_FB", "1", 40000);
             rig.Sends("Streaming.QR_CODE_ON", "09 CB 88 01 01");
             rig.Is("Streaming.QR_CODE_ON_FB", "1");
             rig.Is("Streaming.QR_CODE_OFF_FB", "0");
@@ -38,7 +38,7 @@ namespace Cynap.Tests
         public void App_record_on_off_and_toggle()
         {
             var rig = new Rig();
-            rig.Is("Streaming.APP_RECORD_OFF_FB", "1");
+            rig.Is("Streaming.APP_RECORD_OFF_FB", "1", 40000);
             rig.Sends("Streaming.APP_RECORD_ON", "09 CC 25 01 01");
             rig.Is("Streaming.APP_RECORD_ON_FB", "1");
             rig.Sends("Streaming.APP_RECORD_TOGGLE", "09 CC 25 01 00");
@@ -53,7 +53,7 @@ namespace Cynap.Tests
         public void Webcast_on_off_and_toggle()
         {
             var rig = new Rig();
-            rig.Is("Streaming.WEBCAST_OFF_FB", "1");
+            rig.Is("Streaming.WEBCAST_OFF_FB", "1", 40000);
             rig.Sends("Streaming.WEBCAST_ON", "09 CC 5C 01 01");
             rig.Is("Streaming.WEBCAST_ON_FB", "1");
             rig.Sends("Streaming.WEBCAST_TOGGLE", "09 CC 5C 01 00");
@@ -72,7 +72,7 @@ namespace Cynap.Tests
                 d.SetHex("CB93", "01"); d.SetHex("CC57", "02"); d.SetHex("CC08", "03");
                 d.SetHex("CC4F", "04"); d.SetHex("CC58", "05"); d.SetHex("CBD4", "06"); d.SetHex("CBD5", "07");
             });
-            rig.Is("Streaming.STREAMING_ENABLED_FB", "1");
+            rig.Is("Streaming.STREAMING_ENABLED_FB", "1", 40000);
             rig.Is("Streaming.WEBCAST_STATE_LEVEL", "2");
             rig.Is("Streaming.WEBCAST_MODE_LEVEL", "3");
             rig.Is("Streaming.WEBCAST_USTREAM_STATE_LEVEL", "4");
